@@ -2769,7 +2769,7 @@ internal unsafe partial class Module1
 	/// blocks until Form1 closes, and the exit code is always 0.
 	/// </summary>
 	[System.STAThread]
-	internal static int main(string[] args)
+	internal static int Main(string[] args)
 	{
 		System.Windows.Forms.Application.EnableVisualStyles();
 		System.Windows.Forms.Application.SetCompatibleTextRenderingDefault(false);

@@ -1138,6 +1138,23 @@ namespace Optimizer
         }
         
         /// <summary>
+        /// Raises the back-test event; the subscriber reads the number of days from
+        /// reality_textBox.
+        /// </summary>
+        private void reality_button_Click(object sender, System.EventArgs e)
+        {
+            this.raise_handelsen_reality(this, new System.EventArgs());
+        }
+        
+        /// <summary>
+        /// Raises ok; the subscriber reads the controls back into the settings.
+        /// </summary>
+        private void ok_button_Click(object sender, System.EventArgs e)
+        {
+            this.raise_handelsen_ok(this, new System.EventArgs());
+        }
+        
+        /// <summary>
         /// Raises export with no file chosen here and leaves the dialog open; the subscriber picks
         /// the target.
         /// </summary>

@@ -21,7 +21,7 @@ namespace Optimizer {
             {
                 try
                 {
-                    ReleaseComponents();
+                    DisposeComponents();
                 }
                 finally
                 {

@@ -15,6 +15,7 @@ namespace Optimizer
     using System.Resources;
     using System.Runtime.CompilerServices;
     using System.Windows.Forms;
+    using Optimizer_serial_c;
 
     public partial class optim_options : Form
     {

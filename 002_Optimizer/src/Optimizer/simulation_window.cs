@@ -12,6 +12,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Drawing.Drawing2D;
 using ZedGraph;
+using Label = System.Windows.Forms.Label;
 
 
 namespace Optimizer

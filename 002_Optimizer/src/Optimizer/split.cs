@@ -369,5 +369,29 @@ namespace Optimizer
         {
             mult_old = true;
         }
+
+        /// <summary>
+        /// Reads the factor box into manual_mult_fac; text that is no number cancels the change.
+        /// </summary>
+        private void manual_textBox_Validating(object sender, CancelEventArgs e)
+        {
+            double value;
+            if (double.TryParse(manual_textBox.Text, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out value))
+                manual_mult_fac = value;
+            else
+                e.Cancel = true;
+        }
+
+        /// <summary>
+        /// Reads the threshold box into auto_perc; text that is no number cancels the change.
+        /// </summary>
+        private void auto_textBox_Validating(object sender, CancelEventArgs e)
+        {
+            double value;
+            if (double.TryParse(auto_textBox.Text, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out value))
+                auto_perc = value;
+            else
+                e.Cancel = true;
+        }
     }
 }

@@ -7,6 +7,7 @@
  * items copy the defaults that `init` fills in.
  */
 using System;
+using Globals = Module1;
 
 namespace Optimizer_serial_c
 {

@@ -8,6 +8,7 @@
  * getters and `set_N` act on.
  */
 using System;
+using Globals = Module1;
 
 namespace Optimizer_serial_c
 {

@@ -1,0 +1,208 @@
+/*
+ * The main window. It owns the program's data: the settings, one database per equity in
+ * data_array, the portfolio each equity belongs to, the quote-service client and, through
+ * Module1's statics, one model object per indicator. Equity i is item i of the settings' per-item
+ * arrays, of data_array and of every model. The list shows the equities of the current portfolio.
+ */
+using System;
+using System.IO;
+using System.Windows.Forms;
+using Optimizer_serial_c;
+
+namespace Optimizer
+{
+    public partial class Form1 : System.Windows.Forms.Form
+    {
+        /// <summary>
+        /// Buffer capacity of every model in days, and the defaults init gives new items.
+        /// </summary>
+        internal const int N_def = 10000;
+        internal const int t0_def = 150;
+
+        internal settings settings;
+        internal database_array data_array;
+        /// <summary>
+        /// Portfolio index of each equity, parallel to data_array.item.
+        /// </summary>
+        internal int[] portfolio_of;
+        internal int portfolio;
+        internal yahoo_server server;
+        /// <summary>
+        /// The five active models a new equity gets (model codes of simulation_models_choose).
+        /// </summary>
+        internal int[] models_standard = new int[5] { 1, 4, 5, 10, 11 };
+
+        public ListBox equity_listBox;
+        public Label portfolio_label;
+        public MenuStrip menuStrip;
+
+        public Form1()
+        {
+            InitializeComponent();
+            this.settings = new settings();
+            this.data_array = new database_array();
+            this.portfolio_of = new int[0];
+            this.server = new yahoo_server();
+            create_models();
+            load_lists("lists.txt");
+            show_portfolio();
+        }
+
+        /// <summary>
+        /// Creates the sixteen models once, with buffers for N_def days, and the optimization
+        /// parameter counts (12 per parameter, 5 for the combined model).
+        /// </summary>
+        private void create_models()
+        {
+            Module1.M = 1;
+            Module1.st1_model = new stoch1(N_def, 1, 1, t0_def);
+            Module1.st1b_model = new stoch1_inv(N_def, 1, 1, t0_def);
+            Module1.st2_model = new stoch2(N_def, 1, 1, t0_def);
+            Module1.msk_model = new medelskar(N_def, 1, 1, t0_def);
+            Module1.mom_model = new momentum(N_def, 1, 1, t0_def);
+            Module1.rs1_model = new rsi1(N_def, 1, 1, t0_def);
+            Module1.rs2_model = new rsi2(N_def, 1, 1, t0_def);
+            Module1.rg1_model = new reg1(N_def, 1, 1, t0_def);
+            Module1.rg2_model = new reg2(N_def, 1, 1, t0_def);
+            Module1.par_model = new parabolic(N_def, 1, 1, t0_def);
+            Module1.ms2_model = new medelskar_iir(N_def, 1, 1, t0_def);
+            Module1.mo2_model = new momentum_iir(N_def, 1, 1, t0_def);
+            Module1.str_model = new stochrsi(N_def, 1, 1, t0_def);
+            Module1.stl_model = new stoploss(N_def, 1, 1, t0_def);
+            Module1.ann_model = new neural(N_def, 1, 1, t0_def);
+            Module1.comb_model = new combination(N_def, 1, 1, t0_def);
+            Module1.st1_model.init(N_def, t0_def);
+            Module1.st1b_model.init(N_def, t0_def);
+            Module1.st2_model.init(N_def, t0_def);
+            Module1.msk_model.init(N_def, t0_def);
+            Module1.mom_model.init(N_def, t0_def);
+            Module1.rs1_model.init(N_def, t0_def);
+            Module1.rs2_model.init(N_def, t0_def);
+            Module1.rg1_model.init(N_def, t0_def);
+            Module1.rg2_model.init(N_def, t0_def);
+            Module1.par_model.init(N_def, t0_def);
+            Module1.ms2_model.init(N_def, t0_def);
+            Module1.mo2_model.init(N_def, t0_def);
+            Module1.str_model.init(N_def, t0_def);
+            Module1.stl_model.init(N_def, t0_def);
+            Module1.ann_model.init(N_def, t0_def);
+            Module1.comb_model.init(N_def, t0_def);
+
+            Module1.st1_optim_param = settings.st1_optim_param = new int[] { 12, 12, 12, 12 };
+            Module1.st1b_optim_param = settings.st1b_optim_param = new int[] { 12, 12, 12, 12 };
+            Module1.st2_optim_param = settings.st2_optim_param = new int[] { 12, 12, 12, 12, 12 };
+            Module1.msk_optim_param = settings.msk_optim_param = new int[] { 12, 12 };
+            Module1.mom_optim_param = settings.mom_optim_param = new int[] { 12, 12 };
+            Module1.rs1_optim_param = settings.rs1_optim_param = new int[] { 12, 12, 12, 12 };
+            Module1.rs2_optim_param = settings.rs2_optim_param = new int[] { 12, 12, 12, 12 };
+            Module1.rg1_optim_param = settings.rg1_optim_param = new int[] { 12, 12, 12, 12 };
+            Module1.rg2_optim_param = settings.rg2_optim_param = new int[] { 12, 12, 12, 12 };
+            Module1.par_optim_param = settings.par_optim_param = new int[] { 12, 12, 12, 12 };
+            Module1.ms2_optim_param = settings.ms2_optim_param = new int[] { 12, 12, 12 };
+            Module1.mo2_optim_param = settings.mo2_optim_param = new int[] { 12, 12, 12 };
+            Module1.str_optim_param = settings.str_optim_param = new int[] { 12, 12, 12, 12, 12 };
+            Module1.stl_optim_param = settings.stl_optim_param = new int[] { 12, 12, 12 };
+            settings.ann_optim_param = new int[] { 12, 12, 12, 12, 12 };
+            Module1.combination_optim_param = settings.combination_optim_param = 5;
+        }
+
+        /// <summary>
+        /// Reads the market lists, one equity a line: Market, Sub category, Long name, Ticker, tab
+        /// separated, into settings.master_list. A missing file leaves the lists empty.
+        /// </summary>
+        internal void load_lists(string filename)
+        {
+            System.Collections.Generic.List<string[]> rows = new System.Collections.Generic.List<string[]>();
+            if (File.Exists(filename))
+            {
+                foreach (string line in File.ReadAllLines(filename))
+                {
+                    string[] fields = line.Split('\t');
+                    if (fields.Length == 4)
+                        rows.Add(fields);
+                }
+            }
+            string[] countries = distinct(rows, null, null, 0);
+            settings.set_countrylist(countries);
+            foreach (string country in countries)
+            {
+                string[] subs = distinct(rows, country, null, 1);
+                settings.set_sublist(country, subs);
+                for (int j = 0; j < subs.Length; j++)
+                    settings.set_items(country, j, distinct(rows, country, subs[j], 2), distinct(rows, country, subs[j], 3));
+            }
+        }
+
+        /// <summary>
+        /// Column column of the rows with the given market and sub category (null: any), first
+        /// occurrences in file order; the ticker column keeps one entry per long name.
+        /// </summary>
+        private static string[] distinct(System.Collections.Generic.List<string[]> rows, string country, string sub, int column)
+        {
+            System.Collections.Generic.List<string> result = new System.Collections.Generic.List<string>();
+            foreach (string[] row in rows)
+            {
+                if ((country == null || row[0] == country) && (sub == null || row[1] == sub) && (column == 3 || !result.Contains(row[column])))
+                    result.Add(row[column]);
+            }
+            return result.ToArray();
+        }
+
+        /// <summary>
+        /// Fills the list with the current portfolio's equities.
+        /// </summary>
+        internal void show_portfolio()
+        {
+            this.portfolio_label.Text = settings.portfolio_name[portfolio];
+            this.equity_listBox.Items.Clear();
+            for (int i = 0; i < data_array.item.Length; i++)
+            {
+                if (portfolio_of[i] == portfolio)
+                    this.equity_listBox.Items.Add(data_array.item[i].name);
+            }
+        }
+
+        private void InitializeComponent()
+        {
+            this.menuStrip = new System.Windows.Forms.MenuStrip();
+            this.portfolio_label = new System.Windows.Forms.Label();
+            this.equity_listBox = new System.Windows.Forms.ListBox();
+            this.SuspendLayout();
+            // 
+            // menuStrip
+            // 
+            this.menuStrip.Location = new System.Drawing.Point(0, 0);
+            this.menuStrip.Name = "menuStrip";
+            this.menuStrip.Size = new System.Drawing.Size(500, 24);
+            this.menuStrip.TabIndex = 0;
+            // 
+            // portfolio_label
+            // 
+            this.portfolio_label.AutoSize = true;
+            this.portfolio_label.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Bold);
+            this.portfolio_label.Location = new System.Drawing.Point(12, 32);
+            this.portfolio_label.Name = "portfolio_label";
+            // 
+            // equity_listBox
+            // 
+            this.equity_listBox.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
+            this.equity_listBox.Location = new System.Drawing.Point(12, 56);
+            this.equity_listBox.Name = "equity_listBox";
+            this.equity_listBox.Size = new System.Drawing.Size(476, 290);
+            this.equity_listBox.TabIndex = 1;
+            // 
+            // Form1
+            // 
+            this.ClientSize = new System.Drawing.Size(500, 360);
+            this.Controls.Add(this.equity_listBox);
+            this.Controls.Add(this.portfolio_label);
+            this.Controls.Add(this.menuStrip);
+            this.MainMenuStrip = this.menuStrip;
+            this.Name = "Form1";
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
+            this.Text = "Optimizer";
+            this.ResumeLayout(false);
+            this.PerformLayout();
+        }
+    }
+}
