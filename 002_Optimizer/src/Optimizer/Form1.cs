@@ -44,6 +44,7 @@ namespace Optimizer
             this.portfolio_of = new int[0];
             this.server = new yahoo_server();
             create_models();
+            create_equity_dialogs();
             load_lists("lists.txt");
             show_portfolio();
         }
@@ -162,6 +163,16 @@ namespace Optimizer
             }
         }
 
+        private static ToolStripMenuItem menu(string text, EventHandler click)
+        {
+            return new ToolStripMenuItem(text, null, click);
+        }
+
+        private static ToolStripMenuItem menu(string text, params ToolStripItem[] items)
+        {
+            return new ToolStripMenuItem(text, null, items);
+        }
+
         private void InitializeComponent()
         {
             this.menuStrip = new System.Windows.Forms.MenuStrip();
@@ -171,6 +182,12 @@ namespace Optimizer
             // 
             // menuStrip
             // 
+            this.menuStrip.Items.Add(menu("&Equity",
+                menu("&Add Equity...", add_item_menu_Click),
+                menu("&Remove Equity", remove_menu_Click),
+                menu("&Portfolios...", portfolio_menu_Click)));
+            this.menuStrip.Items.Add(menu("&Program",
+                menu("&User Key...", registration_menu_Click)));
             this.menuStrip.Location = new System.Drawing.Point(0, 0);
             this.menuStrip.Name = "menuStrip";
             this.menuStrip.Size = new System.Drawing.Size(500, 24);
@@ -190,6 +207,7 @@ namespace Optimizer
             this.equity_listBox.Name = "equity_listBox";
             this.equity_listBox.Size = new System.Drawing.Size(476, 290);
             this.equity_listBox.TabIndex = 1;
+            this.equity_listBox.SelectedIndexChanged += new System.EventHandler(this.equity_listBox_SelectedIndexChanged);
             // 
             // Form1
             // 
