@@ -44,6 +44,23 @@ internal partial class Module1
 	internal static int combination_optim_param;
 
 	/// <summary>
+	/// The candidate values of a whole-number parameter: count steps from range[0] to range[1],
+	/// rounded, each value once.
+	/// </summary>
+	internal static int[] candidates(int[] range, int count)
+	{
+		return System.Linq.Enumerable.ToArray(System.Linq.Enumerable.Distinct(Module1.round(Module1.linspace(range[0], range[1], count))));
+	}
+
+	/// <summary>
+	/// The candidate values of a parameter: count steps from range[0] to range[1].
+	/// </summary>
+	internal static double[] candidates(double[] range, int count)
+	{
+		return Module1.linspace(range[0], range[1], count);
+	}
+
+	/// <summary>
 	/// A copy of array without the element at index.
 	/// </summary>
 	internal static T[] RemoveAt<T>(T[] array, int index)

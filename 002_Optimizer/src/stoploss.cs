@@ -220,6 +220,31 @@ public class stoploss
         return get_series(amed, N_show);
     }
 
+    /// <summary>
+    /// Optimizes the current item (M) on the prices a with the native routine: the candidate values
+    /// run from each range with optim_param[k] steps (only the current dmax values when optim_param
+    /// is null), the winners go to dmax and the series getters return what the routine wrote.
+    /// Returns the end value of 1.0 invested on day t0.
+    /// </summary>
+    public unsafe double optimize(double[] a, string window, bool start_condition, double courtage, bool robopt, bool robpar, int[] optim_param)
+    {
+        int i = this.M - 1;
+        double[] dm = this.dmax[i];
+        this.d11 = optim_param == null ? new int[] { (int)Math.Round(dm[0]) } : Module1.candidates(this.d11_int[i], optim_param[0]);
+        this.d22 = optim_param == null ? new double[] { dm[1] } : Module1.candidates(this.d22_int[i], optim_param[1]);
+        this.d33 = optim_param == null ? new double[] { dm[2] } : Module1.candidates(this.d33_int[i], optim_param[2]);
+        double[] a_diff = Module1.diff(a);
+        double nom_max;
+        std.an window_text;
+        Module1.String_to_string(window, &window_text);
+        fixed (double* pa = a, pd = a_diff, pm = dm, p22 = this.d22, p33 = this.d33)
+        fixed (int* p11 = this.d11)
+        {
+            Module1.stoploss_func(&nom_max, pa, pd, this.N[i], this.t0[i], this.M, &window_text, start_condition, courtage, robopt, robpar, this.delay[i], this.optim_choice, p11, this.d11.Length, p22, this.d22.Length, p33, this.d33.Length, pm, pm + 1, pm + 2, this.min_limit, this.max_limit, this.amed, this.lock_limit);
+        }
+        return nom_max;
+    }
+
     public void set_N(int N_val)
     {
         N[M - 1] = N_val;
