@@ -79,18 +79,26 @@ static int changed(model *m, const double *p, int mask)
 
 /* The evaluator: positions held over each day into held, the end value of 1.0 invested on day
    t0 into *value; returns the weighted score. */
+/* The position asked for by the last signal up to each day, the start condition before the first. */
+static void positions(const model *m, const signed char *sig, int *state)
+{
+	int t, s = m->start;
+	for (t = 0; t < m->N; t++) {
+		if (sig[t] != 0)
+			s = sig[t] > 0;
+		state[t] = s;
+	}
+}
+
+/* The evaluator: positions held over each day (delay_M days after their signal) into held, the
+   end value of 1.0 invested on day t0 into *value; returns the weighted score. */
 static double evaluate(const model *m, const signed char *sig, int *held, double *value)
 {
-	int N = m->N, t, state = m->start;
+	int N = m->N, t;
 	double score = 0, logv = 0;
-	for (t = 0; t < N; t++) {
-		if (t < m->delay)
-			held[t] = m->start;
-		if (sig[t] != 0)
-			state = sig[t] > 0;
-		if (t + m->delay < N)
-			held[t + m->delay] = state;
-	}
+	positions(m, sig, held);
+	for (t = N - 1; t >= 0; t--)
+		held[t] = t >= m->delay ? held[t - m->delay] : m->start;
 	for (t = m->t0 + 1; t < N; t++) {
 		int h = held[t - 1];
 		double fee = t - 1 > m->t0 && held[t - 1] != held[t - 2] ? m->fee : 0;
@@ -726,4 +734,157 @@ void stoploss_func(ROUTINE_HEAD, int *d11, int n11, double *d22, int n22, double
 	run(stoploss_sig, nom_max, a, a_diff, N, t0, M, window, start_condition, courtage, robopt, robpar,
 		delay_M, optim_choice, 3, cand, len, dmax, min_limit, max_limit, amed);
 	free(c1);
+}
+
+/* ---- combined model ---- */
+
+static int *comb_pos[5];
+
+/* Invested while wcs, the mean of the five models' positions weighted by p, is at least 0.5. */
+static void combination_sig(model *m, const double *p, signed char *sig)
+{
+	int t, k;
+	for (t = 0; t < m->N; t++) {
+		double sum = 0, wsum = 0;
+		for (k = 0; k < 5; k++) {
+			sum += p[k] * comb_pos[k][t];
+			wsum += p[k];
+		}
+		m->out[0][t] = wsum > 0 ? sum / wsum : BAD;
+		sig[t] = wsum > 0 ? (m->out[0][t] >= 0.5 ? 1 : -1) : 0;
+	}
+}
+
+void combination_func(double *nom_max, double *a, double *a_diff, int N, int t0, int M, char *window,
+	int start_condition, double courtage, int robopt, int delay_M, int *optim_choice, double *d11, int n11,
+	double *d22, int n22, double *d33, int n33, double *d44, int n44, double *d55, int n55, double *dmax_0,
+	double *dmax_1, double *dmax_2, double *dmax_3, double *dmax_4, double *wcs, int *models,
+	double *dmax_st1_n, double *dmax_st1b_n, double *dmax_st2_n, double *dmax_msk_n, double *dmax_mom_n,
+	double *dmax_rs1_n, double *dmax_rs2_n, double *dmax_rg1_n, double *dmax_rg2_n, double *dmax_par_n,
+	double *dmax_ms2_n, double *dmax_mo2_n, double *dmax_str_n, double *dmax_stl_n)
+{
+	/* the models by their codes 1 to 14 */
+	static const signal_fn fns[] = { stoch1_sig, stoch1_inv_sig, stoch2_sig, medelskar_sig, momentum_sig,
+		rsi1_sig, rsi2_sig, reg1_sig, reg2_sig, parabolic_sig, medelskar_iir_sig, momentum_iir_sig,
+		stochrsi_sig, stoploss_sig };
+	double *params[] = { dmax_st1_n, dmax_st1b_n, dmax_st2_n, dmax_msk_n, dmax_mom_n, dmax_rs1_n, dmax_rs2_n,
+		dmax_rg1_n, dmax_rg2_n, dmax_par_n, dmax_ms2_n, dmax_mo2_n, dmax_str_n, dmax_stl_n };
+	double *cand[] = { d11, d22, d33, d44, d55 }, *dmax[] = { dmax_0, dmax_1, dmax_2, dmax_3, dmax_4 };
+	double *series = malloc(sizeof(double) * 3 * (N + 1));
+	signed char *sig = malloc(N + 1);
+	int len[] = { n11, n22, n33, n44, n55 }, k;
+	model m;
+	for (k = 0; k < 5; k++) {
+		comb_pos[k] = calloc(N + 1, sizeof(int));
+		if (models[k] >= 1 && models[k] <= 14) {
+			setup(&m, a, N, t0, window, start_condition, courtage, delay_M);
+			m.out[0] = series;
+			m.out[1] = series + N;
+			m.out[2] = series + 2 * N;
+			fns[models[k] - 1](&m, params[models[k] - 1], sig);
+			positions(&m, sig, comb_pos[k]);
+			finish(&m);
+		}
+	}
+	run(combination_sig, nom_max, a, a_diff, N, t0, M, window, start_condition, courtage, robopt, 0, delay_M,
+		optim_choice, 5, cand, len, dmax, wcs, series, NULL);
+	for (k = 0; k < 5; k++)
+		free(comb_pos[k]);
+	free(series);
+	free(sig);
+}
+
+/* ---- neural network ---- */
+
+/* Network output for the inputs x (bias first) with weights w[layer][neuron][input] of a 12-19-1
+   network; the hidden outputs go to h. */
+static double forward(double ***w, const double *x, double *h, double beta)
+{
+	int j, i;
+	double out = w[2][0][0];
+	for (j = 0; j < 19; j++) {
+		double net = w[1][j][0];
+		for (i = 0; i < 12; i++)
+			net += w[1][j][i + 1] * x[i];
+		h[j] = 1 / (1 + exp(-beta * net));
+		out += w[2][0][j + 1] * h[j];
+	}
+	return 1 / (1 + exp(-beta * out));
+}
+
+/* The last 12 relative price changes up to day t, in %. */
+static void inputs(const double *a, int t, double *x)
+{
+	int i;
+	for (i = 0; i < 12; i++)
+		x[i] = 100 * (a[t - i] - a[t - i - 1]) / a[t - i - 1];
+}
+
+/* Back-propagation with momentum over the days [t0, N_oldopt) of one network, learning whether
+   the next day's price rises; the sigmoid's slope goes from beta0 to beta1 over the epochs. */
+static void train(double ***w, const double *a, int from, int to, int epochs, double beta0, double beta1, double momentum)
+{
+	double dw1[19][13] = { { 0 } }, dw2[20] = { 0 }, x[12], h[19];
+	int e, t, j, i;
+	for (e = 0; e < epochs; e++) {
+		double beta = epochs > 1 ? beta0 + (beta1 - beta0) * e / (epochs - 1) : beta0;
+		for (t = from; t < to - 1; t++) {
+			double o, target = a[t + 1] > a[t], d;
+			inputs(a, t, x);
+			o = forward(w, x, h, beta);
+			d = (target - o) * beta * o * (1 - o);
+			for (j = 0; j < 19; j++) {
+				double dh = beta * h[j] * (1 - h[j]) * w[2][0][j + 1] * d;
+				dw1[j][0] = 0.1 * dh + momentum * dw1[j][0];
+				w[1][j][0] += dw1[j][0];
+				for (i = 0; i < 12; i++) {
+					dw1[j][i + 1] = 0.1 * dh * x[i] + momentum * dw1[j][i + 1];
+					w[1][j][i + 1] += dw1[j][i + 1];
+				}
+			}
+			dw2[0] = 0.1 * d + momentum * dw2[0];
+			w[2][0][0] += dw2[0];
+			for (j = 0; j < 19; j++) {
+				dw2[j + 1] = 0.1 * d * h[j] + momentum * dw2[j + 1];
+				w[2][0][j + 1] += dw2[j + 1];
+			}
+		}
+	}
+}
+
+static double *neural_p;
+
+/* Invested while p, the mean output of the networks, is at least 0.5. */
+static void neural_sig(model *m, const double *p, signed char *sig)
+{
+	int t;
+	(void)p;
+	for (t = 0; t < m->N; t++)
+		sig[t] = isnan(neural_p[t]) ? 0 : neural_p[t] >= 0.5 ? 1 : -1;
+}
+
+void neural_func(double *nom_max, double *a, double *a_diff, int N, int N_oldopt, int t0, int M, char *window,
+	int start_condition, double courtage, int robopt, int delay_M, int *optim_choice, int d11, int d22, double d33,
+	double d44, double d55, double *p, double ****weight, int optim, int standard)
+{
+	double x[12], h[19], none = 0, *dmax[] = { &none };
+	int len[] = { 0 }, k, t, from = t0 > 12 ? t0 : 12;
+	if (standard) {
+		d11 = 450;
+		d33 = 0.533333;
+		d44 = 0.2;
+		d55 = 0.633333;
+	}
+	for (k = 0; optim && k < d22; k++)
+		train(weight[k], a, from, N_oldopt < N ? N_oldopt : N, d11, d33, d44, d55);
+	for (t = 0; t < N; t++) {
+		p[t] = t < 12 || d22 < 1 ? BAD : 0;
+		for (k = 0; t >= 12 && k < d22; k++) {
+			inputs(a, t, x);
+			p[t] += forward(weight[k], x, h, d44) / d22;
+		}
+	}
+	neural_p = p;
+	run(neural_sig, nom_max, a, a_diff, N, t0, M, window, start_condition, courtage, robopt, 0, delay_M,
+		optim_choice, 1, NULL, len, dmax, NULL, NULL, NULL);
 }

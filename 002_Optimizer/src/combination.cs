@@ -379,6 +379,52 @@ public class combination
 		return out_string;
 	}
 
+	/// <summary>
+	/// Optimizes the weights of the current item (M) on the prices a with the native routine: the
+	/// five models of models (codes 1 to 14) each run with their current dmax values, the weight
+	/// candidates run from each range in optim_param steps (only the current dmax values when
+	/// optim_param is 0), the winners go to dmax and get_wcs returns the combined signal. Returns
+	/// the end value of 1.0 invested on day t0.
+	/// </summary>
+	public unsafe double optimize(double[] a, string window, bool start_condition, double courtage, bool robopt, int[] models, int optim_param)
+	{
+		int i = this.M - 1;
+		this.dmax_st1 = Module1.st1_model.get_dmax_whole();
+		this.dmax_st1b = Module1.st1b_model.get_dmax_whole();
+		this.dmax_st2 = Module1.st2_model.get_dmax_whole();
+		this.dmax_msk = Module1.msk_model.get_dmax_whole();
+		this.dmax_mom = Module1.mom_model.get_dmax_whole();
+		this.dmax_rs1 = Module1.rs1_model.get_dmax_whole();
+		this.dmax_rs2 = Module1.rs2_model.get_dmax_whole();
+		this.dmax_rg1 = Module1.rg1_model.get_dmax_whole();
+		this.dmax_rg2 = Module1.rg2_model.get_dmax_whole();
+		this.dmax_par = Module1.par_model.get_dmax_whole();
+		this.dmax_ms2 = Module1.ms2_model.get_dmax_whole();
+		this.dmax_mo2 = Module1.mo2_model.get_dmax_whole();
+		this.dmax_str = Module1.str_model.get_dmax_whole();
+		this.dmax_stl = Module1.stl_model.get_dmax_whole();
+		this.dmax_to_native();
+		double[] dm = this.dmax[i];
+		this.d11 = optim_param == 0 ? new double[] { dm[0] } : Module1.candidates(this.d11_int[i], optim_param);
+		this.d22 = optim_param == 0 ? new double[] { dm[1] } : Module1.candidates(this.d22_int[i], optim_param);
+		this.d33 = optim_param == 0 ? new double[] { dm[2] } : Module1.candidates(this.d33_int[i], optim_param);
+		this.d44 = optim_param == 0 ? new double[] { dm[3] } : Module1.candidates(this.d44_int[i], optim_param);
+		this.d55 = optim_param == 0 ? new double[] { dm[4] } : Module1.candidates(this.d55_int[i], optim_param);
+		double[] a_diff = Module1.diff(a);
+		double nom_max;
+		std.an window_text;
+		Module1.String_to_string(window, &window_text);
+		fixed (double* pa = a, pd = a_diff, pm = dm, p11 = this.d11, p22 = this.d22, p33 = this.d33, p44 = this.d44, p55 = this.d55)
+		fixed (int* pmodels = models)
+		{
+			Module1.combination_func(&nom_max, pa, pd, this.N[i], this.t0[i], this.M, &window_text, start_condition, courtage, robopt, this.delay[i], this.optim_choice,
+				p11, this.d11.Length, p22, this.d22.Length, p33, this.d33.Length, p44, this.d44.Length, p55, this.d55.Length, pm, pm + 1, pm + 2, pm + 3, pm + 4, this.wcs, pmodels,
+				this.dmax_st1_n, this.dmax_st1b_n, this.dmax_st2_n, this.dmax_msk_n, this.dmax_mom_n, this.dmax_rs1_n, this.dmax_rs2_n, this.dmax_rg1_n, this.dmax_rg2_n,
+				this.dmax_par_n, this.dmax_ms2_n, this.dmax_mo2_n, this.dmax_str_n, this.dmax_stl_n);
+		}
+		return nom_max;
+	}
+
 	public void set_N(int N_val)
 	{
 		N[M - 1] = N_val;

@@ -243,6 +243,60 @@ namespace Optimizer
             return tmp2;
         }
 
+        /// <summary>
+        /// Runs the current item's networks (M) on the prices a with the native routine: trained
+        /// first on the days from t0 to N_oldopt when optim is true, with the item's epochs, beta
+        /// start and end and momentum (the defaults when standard_param is set). The weights go to
+        /// native memory and back, and get_p returns the networks' mean output. Returns the end
+        /// value of 1.0 invested on day t0.
+        /// </summary>
+        public unsafe double optimize(double[] a, int N_oldopt, string window, bool start_condition, double courtage, bool robopt, bool optim)
+        {
+            int i = M - 1, k, j, l;
+            double[] dm = dmax[i];
+            double[][][][] w = weight[i];
+            int nets = Math.Min((int)dm[1], w.Length);
+            weight_native = (double****)Module1.rf((uint)(w.Length * sizeof(IntPtr)));
+            for (k = 0; k < w.Length; k++)
+            {
+                weight_native[k] = (double***)Module1.rf((uint)(numLayers * sizeof(IntPtr)));
+                for (j = 1; j < numLayers; j++)
+                {
+                    weight_native[k][j] = (double**)Module1.rf((uint)(layerSize[j] * sizeof(IntPtr)));
+                    for (l = 0; l < layerSize[j]; l++)
+                    {
+                        weight_native[k][j][l] = (double*)Module1.rf((uint)(w[k][j][l].Length * sizeof(double)));
+                        Module1.arraycopy(w[k][j][l], weight_native[k][j][l], w[k][j][l].Length);
+                    }
+                }
+            }
+            double[] a_diff = Module1.diff(a);
+            double nom_max;
+            std.an window_text;
+            Module1.String_to_string(window, &window_text);
+            fixed (double* pa = a, pd = a_diff)
+            {
+                Module1.neural_func(&nom_max, pa, pd, N[i], N_oldopt, t0[i], M, &window_text, start_condition, courtage, robopt, delay[i], optim_choice,
+                    (int)dm[0], nets, dm[2], dm[3], dm[4], p, weight_native, optim, standard_param);
+            }
+            for (k = 0; k < w.Length; k++)
+            {
+                for (j = 1; j < numLayers; j++)
+                {
+                    for (l = 0; l < layerSize[j]; l++)
+                    {
+                        Module1.arraycopy(weight_native[k][j][l], w[k][j][l], w[k][j][l].Length);
+                        System.Runtime.InteropServices.Marshal.FreeHGlobal((IntPtr)weight_native[k][j][l]);
+                    }
+                    System.Runtime.InteropServices.Marshal.FreeHGlobal((IntPtr)weight_native[k][j]);
+                }
+                System.Runtime.InteropServices.Marshal.FreeHGlobal((IntPtr)weight_native[k]);
+            }
+            System.Runtime.InteropServices.Marshal.FreeHGlobal((IntPtr)weight_native);
+            weight_native = null;
+            return nom_max;
+        }
+
         public void set_N(int N_val) { N[M - 1] = N_val; }
         public void set_M(int M_val) { M = M_val; }
         public void set_t0(int t0_val, int M_val) { t0[M_val - 1] = t0_val; }
