@@ -68,6 +68,16 @@ public static class Ui
         m.Invoke(form, args);
     }
 
+    /// <summary>
+    /// Runs a form's Validating handler; true when it cancelled.
+    /// </summary>
+    public static bool Refused(object form, string name)
+    {
+        System.ComponentModel.CancelEventArgs e = new System.ComponentModel.CancelEventArgs();
+        form.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { form, e });
+        return e.Cancel;
+    }
+
     public static T Field<T>(object form, string name)
     {
         return (T)form.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(form);
@@ -88,8 +98,7 @@ public static class Ui
                 if (f.GetType().Name == "MessageBoxForm" && f.Visible)
                 {
                     messages.Add((string)f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f));
-                    f.DialogResult = DialogResult.OK;
-                    f.Close();
+                    ((Button[])f.GetType().GetField("buttons", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f))[0].PerformClick();
                 }
             }
         };

@@ -35,6 +35,7 @@ namespace Optimizer
         public ListBox equity_listBox;
         public Label portfolio_label;
         public MenuStrip menuStrip;
+        private ToolStripMenuItem manual_menu;
 
         public Form1()
         {
@@ -45,6 +46,13 @@ namespace Optimizer
             this.server = new yahoo_server();
             create_models();
             create_equity_dialogs();
+            create_options_dialogs();
+            object[] models = all_models();
+            for (int k = 0; k < models.Length; k++)
+            {
+                int model = k;
+                this.manual_menu.DropDownItems.Add(((dynamic)models[k]).name_long, null, (EventHandler)delegate { show_manual(model); });
+            }
             load_lists("lists.txt");
             show_portfolio();
         }
@@ -186,6 +194,12 @@ namespace Optimizer
                 menu("&Add Equity...", add_item_menu_Click),
                 menu("&Remove Equity", remove_menu_Click),
                 menu("&Portfolios...", portfolio_menu_Click)));
+            this.manual_menu = menu("Manual &Parameters");
+            this.menuStrip.Items.Add(menu("&Settings",
+                menu("&Options...", options_menu_Click),
+                menu("&Models...", models_menu_Click),
+                menu("Optimization &Settings...", optim_options_menu_Click),
+                this.manual_menu));
             this.menuStrip.Items.Add(menu("&Program",
                 menu("&User Key...", registration_menu_Click)));
             this.menuStrip.Location = new System.Drawing.Point(0, 0);
