@@ -33,6 +33,8 @@ namespace Optimizer
         internal int[] models_standard = new int[5] { 1, 4, 5, 10, 11 };
 
         public ListBox equity_listBox;
+        public Label status_label;
+        internal int[] shown = new int[0];
         public Label portfolio_label;
         public MenuStrip menuStrip;
         private ToolStripMenuItem manual_menu;
@@ -47,6 +49,7 @@ namespace Optimizer
             create_models();
             create_equity_dialogs();
             create_options_dialogs();
+            create_analysis_dialogs();
             object[] models = all_models();
             for (int k = 0; k < models.Length; k++)
             {
@@ -158,17 +161,35 @@ namespace Optimizer
         }
 
         /// <summary>
-        /// Fills the list with the current portfolio's equities.
+        /// Fills the list with the current portfolio's equities; after a scan, with their scores,
+        /// best first. shown holds the equity of each row.
         /// </summary>
         internal void show_portfolio()
         {
             this.portfolio_label.Text = settings.portfolio_name[portfolio];
+            this.shown = System.Linq.Enumerable.ToArray(System.Linq.Enumerable.Where(System.Linq.Enumerable.Range(0, data_array.item.Length), n => portfolio_of[n] == portfolio));
+            if (scores != null)
+                this.shown = System.Linq.Enumerable.ToArray(System.Linq.Enumerable.OrderByDescending(this.shown, n => scores[n]));
             this.equity_listBox.Items.Clear();
-            for (int i = 0; i < data_array.item.Length; i++)
+            foreach (int n in this.shown)
+                this.equity_listBox.Items.Add(scores == null ? data_array.item[n].name : data_array.item[n].name + "   " + scores[n].ToString("F1", System.Globalization.CultureInfo.InvariantCulture));
+        }
+
+        /// <summary>
+        /// The dialogs go with the main window.
+        /// </summary>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
             {
-                if (portfolio_of[i] == portfolio)
-                    this.equity_listBox.Items.Add(data_array.item[i].name);
+                foreach (Form dialog in new Form[] { add_item_form, download_form, portfolio_form, registration_form, options_form, split_form,
+                    models_form, manual_form, optim_form, optim_info_form, best_form, simulation_choose_form, simulation_form, calc_form })
+                {
+                    if (dialog != null)
+                        dialog.Dispose();
+                }
             }
+            base.Dispose(disposing);
         }
 
         private static ToolStripMenuItem menu(string text, EventHandler click)
@@ -186,6 +207,7 @@ namespace Optimizer
             this.menuStrip = new System.Windows.Forms.MenuStrip();
             this.portfolio_label = new System.Windows.Forms.Label();
             this.equity_listBox = new System.Windows.Forms.ListBox();
+            this.status_label = new System.Windows.Forms.Label();
             this.SuspendLayout();
             // 
             // menuStrip
@@ -200,6 +222,11 @@ namespace Optimizer
                 menu("&Models...", models_menu_Click),
                 menu("Optimization &Settings...", optim_options_menu_Click),
                 this.manual_menu));
+            this.menuStrip.Items.Add(menu("&Analysis",
+                menu("&Optimize", optimize_menu_Click),
+                menu("&Best Models...", best_models_menu_Click),
+                menu("Back &Testing...", back_test_menu_Click),
+                menu("&Scan Portfolio", scan_menu_Click)));
             this.menuStrip.Items.Add(menu("&Program",
                 menu("&User Key...", registration_menu_Click)));
             this.menuStrip.Location = new System.Drawing.Point(0, 0);
@@ -219,14 +246,22 @@ namespace Optimizer
             this.equity_listBox.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
             this.equity_listBox.Location = new System.Drawing.Point(12, 56);
             this.equity_listBox.Name = "equity_listBox";
-            this.equity_listBox.Size = new System.Drawing.Size(476, 290);
+            this.equity_listBox.Size = new System.Drawing.Size(476, 270);
             this.equity_listBox.TabIndex = 1;
             this.equity_listBox.SelectedIndexChanged += new System.EventHandler(this.equity_listBox_SelectedIndexChanged);
+            // 
+            // status_label
+            // 
+            this.status_label.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
+            this.status_label.Location = new System.Drawing.Point(12, 330);
+            this.status_label.Name = "status_label";
+            this.status_label.Size = new System.Drawing.Size(476, 26);
             // 
             // Form1
             // 
             this.ClientSize = new System.Drawing.Size(500, 360);
             this.Controls.Add(this.equity_listBox);
+            this.Controls.Add(this.status_label);
             this.Controls.Add(this.portfolio_label);
             this.Controls.Add(this.menuStrip);
             this.MainMenuStrip = this.menuStrip;

@@ -61,12 +61,7 @@ namespace Optimizer
         internal int selected_equity()
         {
             int row = equity_listBox.SelectedIndex;
-            for (int i = 0; i < data_array.item.Length && row >= 0; i++)
-            {
-                if (portfolio_of[i] == portfolio && row-- == 0)
-                    return i;
-            }
-            return -1;
+            return row >= 0 && row < shown.Length ? shown[row] : -1;
         }
 
         /// <summary>
@@ -105,6 +100,7 @@ namespace Optimizer
                 model.set_N(db.kursdata.Length);
                 model.set_t0(Math.Min(t0_def, db.kursdata.Length / 2), n + 1);
             }
+            scores = null;
             show_portfolio();
         }
 
@@ -120,6 +116,7 @@ namespace Optimizer
             portfolio_of = Module1.RemoveAt(portfolio_of, i);
             if (data_array.item.Length > 0)
                 select_equity(Math.Min(Module1.M - 1, data_array.item.Length - 1));
+            scores = null;
             show_portfolio();
         }
 
@@ -335,6 +332,7 @@ namespace Optimizer
             if (portfolio_form.portfolio_listBox.SelectedIndex != -1)
                 portfolio = portfolio_form.portfolio_listBox.SelectedIndex;
             portfolio_form.Visible = false;
+            scores = null;
             show_portfolio();
         }
 
