@@ -246,16 +246,16 @@ namespace Optimizer
             this.equity_listBox.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
             this.equity_listBox.Location = new System.Drawing.Point(12, 56);
             this.equity_listBox.Name = "equity_listBox";
-            this.equity_listBox.Size = new System.Drawing.Size(476, 270);
+            this.equity_listBox.Size = new System.Drawing.Size(476, 256);
             this.equity_listBox.TabIndex = 1;
             this.equity_listBox.SelectedIndexChanged += new System.EventHandler(this.equity_listBox_SelectedIndexChanged);
             // 
             // status_label
             // 
             this.status_label.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
-            this.status_label.Location = new System.Drawing.Point(12, 330);
+            this.status_label.Location = new System.Drawing.Point(12, 318);
             this.status_label.Name = "status_label";
-            this.status_label.Size = new System.Drawing.Size(476, 26);
+            this.status_label.Size = new System.Drawing.Size(476, 40);
             // 
             // Form1
             // 
