@@ -59,10 +59,13 @@ public class AnalysisTests
             Assert.Equal(results[3], form.run_model(3, a, a.Length, false), 9);
             Assert.Equal(results[0], form.run_model(0, a, a.Length, false), 9);
 
+            // A larger grid for the first model, so Cancel comes while it runs.
+            for (int k = 0; k < 4; k++)
+                Module1.st1_optim_param[k] = 12;
             Timer timer = new Timer { Interval = 1 };
             timer.Tick += delegate { timer.Stop(); Ui.Handler(form.optim_info_form, "optim_cancel_button_Click"); };
             timer.Start();
-            Assert.True(form.optimize_equity(0).Count < 6);
+            Assert.InRange(form.optimize_equity(0).Count, 1, 5);
         }
     }
 

@@ -98,4 +98,11 @@ public class DataTests
         a.remove(1);
         Assert.Equal(new[] { "E0" }, a.item.Select(d => d.name));
     }
+
+    [Fact]
+    public void RoundReachesTheCLibraryThroughTheDllmap()
+    {
+        Assert.Equal(-1.3, Module1.round(-1.25, 1), 9);
+        Assert.Equal(3, Module1.round(2.5, 0));
+    }
 }
