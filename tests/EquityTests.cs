@@ -93,6 +93,36 @@ public class EquityTests : IClassFixture<QuoteService>
     }
 
     [Fact]
+    public void CancelStopsADownloadAndAddsNothing()
+    {
+        // A quote service that never answers.
+        TcpListener silent = new TcpListener(IPAddress.Loopback, 0);
+        silent.Start();
+        IWebProxy proxy = WebRequest.DefaultWebProxy;
+        WebRequest.DefaultWebProxy = new WebProxy("127.0.0.1", ((IPEndPoint)silent.LocalEndpoint).Port);
+        try
+        {
+            using (Form1 form = Open())
+            {
+                System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 200 };
+                timer.Tick += delegate { timer.Stop(); Ui.Handler(form.download_form, "download_cancel_button_Click"); };
+                timer.Start();
+                Ui.Handler(form, "add_item_menu_Click");
+                form.add_item_form.yahoo_textBox.Text = "ALPH";
+                Ui.Handler(form.add_item_form, "yahoo_button_Click");
+                Assert.Empty(form.data_array.item);
+                Assert.False(form.download_form.Visible);
+                Assert.True(form.add_item_form.Visible);
+            }
+        }
+        finally
+        {
+            WebRequest.DefaultWebProxy = proxy;
+            silent.Stop();
+        }
+    }
+
+    [Fact]
     public void AddEquityFromAFileReadsItsPricesAndRefusesAMalformedOne()
     {
         using (Form1 form = Open())
