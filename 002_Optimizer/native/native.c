@@ -635,17 +635,22 @@ void name(ROUTINE_HEAD, int *d11, int n11, int *d22, int n22, double *d33, int n
 IIDDD(stoch2_func, stoch2_sig)
 IIDDD(stochrsi_func, stochrsi_sig)
 
-void medelskar_func(ROUTINE_HEAD, int *d11, int n11, int *d22, int n22, double *dmax_0, double *dmax_1,
-	double *amed1, double *amed2)
-{
-	double *c1 = from_int(d11, n11), *c2 = from_int(d22, n22);
-	double *cand[] = { c1, c2 }, *dmax[] = { dmax_0, dmax_1 };
-	int len[] = { n11, n22 };
-	run(medelskar_sig, nom_max, a, a_diff, N, t0, M, window, start_condition, courtage, robopt, robpar,
-		delay_M, optim_choice, 2, cand, len, dmax, amed1, amed2, NULL);
-	free(c1);
-	free(c2);
+/* Routines with two int parameter arrays. */
+#define II(name, fn) \
+void name(ROUTINE_HEAD, int *d11, int n11, int *d22, int n22, double *dmax_0, double *dmax_1, \
+	double *s1, double *s2) \
+{ \
+	double *c1 = from_int(d11, n11), *c2 = from_int(d22, n22); \
+	double *cand[] = { c1, c2 }, *dmax[] = { dmax_0, dmax_1 }; \
+	int len[] = { n11, n22 }; \
+	run(fn, nom_max, a, a_diff, N, t0, M, window, start_condition, courtage, robopt, robpar, delay_M, \
+		optim_choice, 2, cand, len, dmax, s1, s2, NULL); \
+	free(c1); \
+	free(c2); \
 }
+
+II(medelskar_func, medelskar_sig)
+II(momentum_func, momentum_sig)
 
 void medelskar_iir_func(ROUTINE_HEAD, double *d11, int n11, int *d22, int n22, int *d33, int n33,
 	double *dmax_0, double *dmax_1, double *dmax_2, double *amed1, double *amed2)
@@ -657,18 +662,6 @@ void medelskar_iir_func(ROUTINE_HEAD, double *d11, int n11, int *d22, int n22, i
 		delay_M, optim_choice, 3, cand, len, dmax, amed1, amed2, NULL);
 	free(c2);
 	free(c3);
-}
-
-void momentum_func(ROUTINE_HEAD, int *d11, int n11, int *d22, int n22, double *dmax_0, double *dmax_1,
-	double *mom_osc, double *amed)
-{
-	double *c1 = from_int(d11, n11), *c2 = from_int(d22, n22);
-	double *cand[] = { c1, c2 }, *dmax[] = { dmax_0, dmax_1 };
-	int len[] = { n11, n22 };
-	run(momentum_sig, nom_max, a, a_diff, N, t0, M, window, start_condition, courtage, robopt, robpar,
-		delay_M, optim_choice, 2, cand, len, dmax, mom_osc, amed, NULL);
-	free(c1);
-	free(c2);
 }
 
 void momentum_iir_func(ROUTINE_HEAD, int *d11, int n11, double *d22, int n22, int *d33, int n33,

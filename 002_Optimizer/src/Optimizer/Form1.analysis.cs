@@ -10,7 +10,6 @@ using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Globalization;
 using System.Linq;
-using System.Threading;
 using System.Windows.Forms;
 
 namespace Optimizer
@@ -44,32 +43,6 @@ namespace Optimizer
         private void analysis_cancel(object sender, EventArgs e)
         {
             cancelled = true;
-        }
-
-        /// <summary>
-        /// Runs work on a worker thread and keeps the windows responsive until it is done.
-        /// </summary>
-        private T background<T>(Func<T> work)
-        {
-            T result = default(T);
-            Exception error = null;
-            bool done = false;
-            Thread worker = new Thread(delegate ()
-            {
-                try { result = work(); }
-                catch (Exception ex) { error = ex; }
-                done = true;
-            });
-            worker.IsBackground = true;
-            worker.Start();
-            while (!done)
-            {
-                Application.DoEvents();
-                Thread.Sleep(10);
-            }
-            if (error != null)
-                throw new InvalidOperationException(error.Message, error);
-            return result;
         }
 
         /// <summary>
@@ -196,7 +169,7 @@ namespace Optimizer
             List<int> models = new List<int>();
             for (int k = 0; k < 14; k++)
             {
-                if (((CheckBox)typeof(simulation_models_choose).GetField(prefixes[k] + "_checkBox").GetValue(simulation_choose_form)).Checked)
+                if (control<CheckBox>(simulation_choose_form, prefixes[k] + "_checkBox").Checked)
                     models.Add(k);
             }
             if (simulation_choose_form.ann_checkBox.Checked)

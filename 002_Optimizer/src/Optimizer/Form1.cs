@@ -176,6 +176,33 @@ namespace Optimizer
         }
 
         /// <summary>
+        /// Runs work on a worker thread and keeps the windows responsive until it is done, or until
+        /// stop (when given) says so; then the worker is left to finish alone.
+        /// </summary>
+        private T background<T>(Func<T> work, Func<bool> stop = null)
+        {
+            T result = default(T);
+            Exception error = null;
+            bool done = false;
+            System.Threading.Thread worker = new System.Threading.Thread(delegate ()
+            {
+                try { result = work(); }
+                catch (Exception ex) { error = ex; }
+                done = true;
+            });
+            worker.IsBackground = true;
+            worker.Start();
+            while (!done && (stop == null || !stop()))
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(10);
+            }
+            if (error != null)
+                throw new InvalidOperationException(error.Message, error);
+            return result;
+        }
+
+        /// <summary>
         /// The dialogs go with the main window.
         /// </summary>
         protected override void Dispose(bool disposing)

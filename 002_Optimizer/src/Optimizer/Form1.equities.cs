@@ -6,7 +6,6 @@
 using System;
 using System.Globalization;
 using System.IO;
-using System.Threading;
 using System.Windows.Forms;
 
 namespace Optimizer
@@ -94,14 +93,24 @@ namespace Optimizer
             settings.add_item(models_standard);
             foreach (dynamic model in all_models())
                 model.add_item();
-            select_equity(n);
-            foreach (dynamic model in all_models())
-            {
-                model.set_N(db.kursdata.Length);
-                model.set_t0(Math.Min(t0_def, db.kursdata.Length / 2), n + 1);
-            }
+            set_prices(n, db.kursdata, db.dates);
             scores = null;
             show_portfolio();
+        }
+
+        /// <summary>
+        /// Gives equity i new prices; N and t0 of every model follow.
+        /// </summary>
+        internal void set_prices(int i, double[] kursdata, DateTime[] dates)
+        {
+            data_array.item[i].kursdata = kursdata;
+            data_array.item[i].dates = dates;
+            select_equity(i);
+            foreach (dynamic model in all_models())
+            {
+                model.set_N(kursdata.Length);
+                model.set_t0(Math.Min(t0_def, kursdata.Length / 2), i + 1);
+            }
         }
 
         /// <summary>
@@ -208,29 +217,21 @@ namespace Optimizer
             yahoo_server client = new yahoo_server();
             DateTime from = DateTime.Today.AddYears(-10);
             Exception error = null;
-            bool done = false;
             download_cancelled = false;
             download_form.download_progress_label.Text = "Downloading " + ticker + " ...";
             download_form.Show();
-            Thread worker = new Thread(delegate ()
+            try
             {
-                try
+                background(delegate ()
                 {
                     client.download(ticker, from.Year.ToString(), from.Month.ToString(), from.Day.ToString(), registration.user_key);
                     client.get_name_country(ticker);
-                }
-                catch (Exception ex)
-                {
-                    error = ex;
-                }
-                done = true;
-            });
-            worker.IsBackground = true;
-            worker.Start();
-            while (!done && !download_cancelled)
+                    return true;
+                }, () => download_cancelled);
+            }
+            catch (InvalidOperationException ex)
             {
-                Application.DoEvents();
-                Thread.Sleep(10);
+                error = ex;
             }
             download_form.Hide();
             if (download_cancelled)
@@ -259,6 +260,8 @@ namespace Optimizer
         {
             database db = new database();
             db.name = db.name_short = Path.GetFileNameWithoutExtension(filename);
+            System.Collections.Generic.List<double> prices = new System.Collections.Generic.List<double>();
+            System.Collections.Generic.List<DateTime> dates = new System.Collections.Generic.List<DateTime>();
             try
             {
                 foreach (string line in File.ReadAllLines(filename))
@@ -266,12 +269,11 @@ namespace Optimizer
                     if (line.Trim() == "")
                         continue;
                     string[] fields = line.Split('\t');
-                    int n = db.kursdata.Length;
-                    Array.Resize(ref db.kursdata, n + 1);
-                    Array.Resize(ref db.dates, n + 1);
-                    db.dates[n] = DateTime.ParseExact(fields[0], "yyyy-MM-dd", CultureInfo.InvariantCulture);
-                    db.kursdata[n] = double.Parse(fields[1], CultureInfo.InvariantCulture);
+                    dates.Add(DateTime.ParseExact(fields[0], "yyyy-MM-dd", CultureInfo.InvariantCulture));
+                    prices.Add(double.Parse(fields[1], CultureInfo.InvariantCulture));
                 }
+                db.kursdata = prices.ToArray();
+                db.dates = dates.ToArray();
                 if (db.kursdata.Length == 0)
                     throw new FormatException("The file holds no prices.");
             }

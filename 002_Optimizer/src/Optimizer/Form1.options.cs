@@ -78,21 +78,6 @@ namespace Optimizer
             return items;
         }
 
-        /// <summary>
-        /// Gives equity i new prices; N and t0 of every model follow.
-        /// </summary>
-        internal void set_prices(int i, double[] kursdata, DateTime[] dates)
-        {
-            data_array.item[i].kursdata = kursdata;
-            data_array.item[i].dates = dates;
-            select_equity(i);
-            foreach (dynamic model in all_models())
-            {
-                model.set_N(kursdata.Length);
-                model.set_t0(Math.Min(t0_def, kursdata.Length / 2), i + 1);
-            }
-        }
-
         private void options_menu_Click(object sender, EventArgs e)
         {
             if (!need_equity())
@@ -125,7 +110,11 @@ namespace Optimizer
         private void options_ok(object sender, EventArgs e)
         {
             double fee;
-            if (!double.TryParse(options_form.courtage_textBox.Text.Replace(",", "."), NumberStyles.Float, CultureInfo.InvariantCulture, out fee))
+            try
+            {
+                fee = Module1.parse(options_form.courtage_textBox.Text);
+            }
+            catch (FormatException)
             {
                 MessageBox.Show(options_form, "The brokerage fee must be a number!", "Information", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
@@ -352,7 +341,11 @@ namespace Optimizer
             double[] values = new double[count];
             for (int k = 0; k < count; k++)
             {
-                if (!double.TryParse(boxes[k].Text.Replace(",", "."), NumberStyles.Float, CultureInfo.InvariantCulture, out values[k]))
+                try
+                {
+                    values[k] = Module1.parse(boxes[k].Text);
+                }
+                catch (FormatException)
                 {
                     MessageBox.Show(manual_form, "\"" + boxes[k].Text + "\" is not a number!", "Information", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     return;
