@@ -21,16 +21,11 @@ public class AnalysisTests
     // epochs, the first equity selected.
     static Form1 WithEquities(params double[][] prices)
     {
-        Form1 form = new Form1();
-        form.Show();
-        foreach (double[] a in prices)
+        Form1 form = Ui.WithEquities(new DateTime(2020, 1, 1), prices);
+        for (int n = 0; n < prices.Length; n++)
         {
-            database db = new database { name = "E" + form.data_array.item.Length, name_short = "T" + form.data_array.item.Length };
-            db.kursdata = a;
-            db.dates = a.Select((x, t) => new DateTime(2020, 1, 1).AddDays(t)).ToArray();
-            form.add_equity(db);
-            Module1.ann_model.set_dmax(20, form.data_array.item.Length - 1, 0);
-            Module1.ann_model.set_dmax(1, form.data_array.item.Length - 1, 1);
+            Module1.ann_model.set_dmax(20, n, 0);
+            Module1.ann_model.set_dmax(1, n, 1);
         }
         for (int code = 1; code <= 14; code++)
         {
@@ -39,7 +34,6 @@ public class AnalysisTests
                 param[k] = 3;
         }
         Module1.combination_optim_param = 2;
-        form.equity_listBox.SelectedIndex = 0;
         return form;
     }
 

@@ -11,24 +11,13 @@ public class CombinedModelTests
         Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;
     }
 
-    // The main window with one equity of the given prices (t0 = 150).
-    static Form1 WithEquity(double[] a)
-    {
-        Form1 form = new Form1();
-        database db = new database { name = "synthetic" };
-        db.kursdata = a;
-        db.dates = Enumerable.Range(0, a.Length).Select(t => new DateTime(2020, 1, 1).AddDays(t)).ToArray();
-        form.add_equity(db);
-        return form;
-    }
-
     [Fact]
     public void CombinedModelWeighsTheFiveModelsPositions()
     {
         // A steady rise: stoch1 and rsi1 sell the highs (out), stoch1_inv, medelskar and the
         // stop-loss stay invested.
         double[] a = Enumerable.Range(0, 300).Select(t => 100 * Math.Exp(0.003 * t)).ToArray();
-        using (Form1 form = WithEquity(a))
+        using (Form1 form = Ui.WithEquities(new DateTime(2020, 1, 1), a))
         {
             Module1.st1_model.set_dmax(20, 0, 0);
             Module1.st1_model.set_dmax(100, 0, 3);
@@ -64,7 +53,7 @@ public class CombinedModelTests
     public void NeuralNetworkLearnsAlternatingDays()
     {
         double[] a = Enumerable.Range(0, 300).Select(t => 100 * (t % 2 == 0 ? 1.0 : 1.01)).ToArray();
-        using (Form1 form = WithEquity(a))
+        using (Form1 form = Ui.WithEquities(new DateTime(2020, 1, 1), a))
         {
             neural ann = Module1.ann_model;
             ann.set_dmax(60, 0, 0);

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Reflection;
@@ -45,6 +46,25 @@ public static class Ui
                 dir = Path.GetDirectoryName(dir.TrimEnd('/'));
             return dir;
         }
+    }
+
+    /// <summary>
+    /// The main window, shown, with equities E0, E1 … (tickers T0, T1 …) of the given prices,
+    /// dated day by day from start, the first one selected.
+    /// </summary>
+    public static Optimizer.Form1 WithEquities(DateTime start, params double[][] prices)
+    {
+        Optimizer.Form1 form = new Optimizer.Form1();
+        form.Show();
+        foreach (double[] a in prices)
+        {
+            database db = new database { name = "E" + form.data_array.item.Length, name_short = "T" + form.data_array.item.Length };
+            db.kursdata = a;
+            db.dates = Enumerable.Range(0, a.Length).Select(t => start.AddDays(t)).ToArray();
+            form.add_equity(db);
+        }
+        form.equity_listBox.SelectedIndex = 0;
+        return form;
     }
 
     public static int FreePort()

@@ -12,20 +12,9 @@ public class OptionsTests
         Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;
     }
 
-    // The main window with equities of the given prices, dated from 2024-01-01, the first selected.
     static Form1 WithEquities(params double[][] prices)
     {
-        Form1 form = new Form1();
-        form.Show();
-        foreach (double[] a in prices)
-        {
-            database db = new database { name = "E" + form.data_array.item.Length, name_short = "T" + form.data_array.item.Length };
-            db.kursdata = a;
-            db.dates = a.Select((x, t) => new DateTime(2024, 1, 1).AddDays(t)).ToArray();
-            form.add_equity(db);
-        }
-        form.equity_listBox.SelectedIndex = 0;
-        return form;
+        return Ui.WithEquities(new DateTime(2024, 1, 1), prices);
     }
 
     static string Temp(string name)
