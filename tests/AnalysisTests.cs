@@ -118,7 +118,7 @@ public class AnalysisTests
             simulation_window window = form.simulation_form;
             Assert.True(window.Visible);
             Assert.True(window.close_button.Enabled);
-            Assert.Equal("Optimization period: 2020-05-30 - 2020-10-26", window.optim_label.Text);
+            Assert.Equal("150 days", window.optim_label.Text);
             ZedGraph.ZedGraphControl chart = Ui.Field<ZedGraph.ZedGraphControl>(window, "zedGraphControl");
             Assert.Equal(4, chart.GraphPane.CurveList.Count);
             Assert.Equal(100, chart.GraphPane.CurveList[1].Points.Count);

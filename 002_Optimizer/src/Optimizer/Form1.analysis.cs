@@ -214,7 +214,7 @@ namespace Optimizer
             simulation_form = new simulation_window();
             simulation_form.handelsen_cancel += new simulation_window.delegaten(analysis_cancel);
             simulation_form.init(data_array.item[i].name);
-            simulation_form.optim_label.Text = "Optimization period: " + dates[t0].ToString("yyyy-MM-dd") + " - " + dates[split - 1].ToString("yyyy-MM-dd");
+            simulation_form.optim_label.Text = (split - t0) + " days";
             simulation_form.close_button.Enabled = false;
             simulation_form.Show();
             double low = price.Min(), high = price.Max();
