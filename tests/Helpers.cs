@@ -98,6 +98,16 @@ public static class Ui
         return e.Cancel;
     }
 
+    /// <summary>
+    /// Asks a form to close for the given reason, as Windows Forms does; true when it refused.
+    /// </summary>
+    public static bool Refuses(Form form, CloseReason reason)
+    {
+        FormClosingEventArgs e = new FormClosingEventArgs(reason, false);
+        typeof(Form).GetMethod("OnFormClosing", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { e });
+        return e.Cancel;
+    }
+
     public static T Field<T>(object form, string name)
     {
         return (T)form.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(form);

@@ -27,6 +27,13 @@ public class ProgramTests
                 Module1.stl_model, Module1.ann_model, Module1.comb_model })
                 Assert.NotNull(model);
             Assert.Equal(12, Module1.st2_optim_param[4]);
+
+            // Every dialog refuses the user's close and lets an application exit close it.
+            Form[] dialogs = { form.add_item_form, form.download_form, form.portfolio_form, form.registration_form, form.options_form,
+                form.split_form, form.models_form, form.manual_form, form.optim_info_form, form.best_form, form.simulation_choose_form,
+                form.calc_form, Ui.Field<about>(form.options_form, "about_form"), Ui.Field<registration>(form.options_form, "registration_form") };
+            Assert.All(dialogs, dialog => Assert.True(Ui.Refuses(dialog, CloseReason.UserClosing)));
+            Assert.All(dialogs, dialog => Assert.False(Ui.Refuses(dialog, CloseReason.ApplicationExitCall)));
             form.Close();
         }
     }

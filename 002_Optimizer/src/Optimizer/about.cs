@@ -77,6 +77,7 @@ namespace Optimizer
 
 		private void about_FormClosing(object sender, FormClosingEventArgs e)
 		{
+			if (e.CloseReason != CloseReason.UserClosing) return;
 			e.Cancel = true;
 			this.raise_handelsen_cancel(this, new System.EventArgs());
 			this.Visible = false;

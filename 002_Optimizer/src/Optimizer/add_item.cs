@@ -446,11 +446,13 @@ namespace Optimizer
         }
 
         /// <summary>
-        /// Every close request, including the title bar button, is cancelled and becomes a hide
-        /// plus a cancel event, which keeps the form and its filled lists alive for reuse.
+        /// Every user's close request, including the title bar button, is cancelled and becomes a
+        /// hide plus a cancel event, which keeps the form and its filled lists alive for reuse.
+        /// Application exit and shutdown close it.
         /// </summary>
         private void add_item_FormClosing(object sender, FormClosingEventArgs e)
         {
+            if (e.CloseReason != CloseReason.UserClosing) return;
             e.Cancel = true;
             EventArgs tmpLocalArgument9 = new EventArgs();
             raise_handelsen_cancel(this, tmpLocalArgument9);

@@ -1052,12 +1052,13 @@ namespace Optimizer
         }
         
         /// <summary>
-        /// Always cancels the close, for example from the title-bar X, so the form is never
+        /// Cancels the user's close, for example from the title-bar X, so the form is never
         /// disposed by the user; it only raises the cancel event. Unlike cancel_button_Click it
-        /// does not hide the form itself.
+        /// does not hide the form itself. Application exit and shutdown close it.
         /// </summary>
         private void advanced_options_FormClosing(object sender, System.Windows.Forms.FormClosingEventArgs e)
         {
+            if (e.CloseReason != CloseReason.UserClosing) return;
             e.Cancel = true;
             System.EventArgs temporaryEventArgs1;
             temporaryEventArgs1 = new System.EventArgs();

@@ -153,8 +153,9 @@ namespace Optimizer
 
 		private void best_models_FormClosing(object sender, FormClosingEventArgs e)
 		{
-			// Closing is always refused, so the close box never disposes the form; the form is
-			// hidden instead.
+			// A user's close is refused, so the close box never disposes the form; the form is
+			// hidden instead. Application exit and shutdown close it.
+			if (e.CloseReason != CloseReason.UserClosing) return;
 			e.Cancel = true;
 			EventArgs variable1 = new System.EventArgs();
 			this.raise_handelsen_cancel(this, variable1);

@@ -102,9 +102,9 @@ namespace Optimizer
 
 		private void calc_info_FormClosing(object sender, FormClosingEventArgs e)
 		{
-			// Refusing the close keeps the window alive, so the subscriber has to hide it once the
-			// scan stops.
-			e.Cancel = true;
+			// Refusing a user's close keeps the window alive, so the subscriber has to hide it once
+			// the scan stops; application exit and shutdown are not refused.
+			e.Cancel = e.CloseReason == CloseReason.UserClosing;
 			EventArgs variable1 = new System.EventArgs();
 			this.raise_handelsen_cancel(this, variable1);
 		}

@@ -100,9 +100,9 @@ namespace Optimizer
 
 		private void download_info_FormClosing(object sender, System.Windows.Forms.FormClosingEventArgs e)
 		{
-			// The close is refused, so the window stays on screen until the cancel handler acts on
-			// it.
-			e.Cancel = true;
+			// A user's close is refused, so the window stays on screen until the cancel handler
+			// acts on it; application exit and shutdown are not.
+			e.Cancel = e.CloseReason == CloseReason.UserClosing;
 			EventArgs ee = new EventArgs();
 			raise_handelsen_cancel (this, ee);
 		}

@@ -290,8 +290,9 @@ namespace Optimizer
 
 		private void manual_parameters_FormClosing(object sender, System.Windows.Forms.FormClosingEventArgs e)
 		{
-			// Refusing the close keeps the instance alive for reuse; subscribers hear of the
-			// cancel first, and then the form is hidden.
+			// Refusing a user's close keeps the instance alive for reuse; subscribers hear of the
+			// cancel first, and then the form is hidden. Application exit and shutdown close it.
+			if (e.CloseReason != CloseReason.UserClosing) return;
 			e.Cancel = true;
 			EventArgs ee = new EventArgs();
 			raise_handelsen_cancel (this, ee);

@@ -375,8 +375,10 @@ namespace Optimizer
 		//----------------------------------------------------------------------
 		private void models_choose_FormClosing(object sender, FormClosingEventArgs e)
 		{
-			// Closing is always cancelled, so the form object survives. It is hidden instead and
-			// reported as a cancel, the same as pressing the Cancel button.
+			// A user's close is cancelled, so the form object survives. It is hidden instead and
+			// reported as a cancel, the same as pressing the Cancel button. Application exit and
+			// shutdown close it.
+			if (e.CloseReason != CloseReason.UserClosing) return;
 			e.Cancel = true;
 			EventArgs e2 = new EventArgs();
 			raise_handelsen_cancel(this, e2);

@@ -147,12 +147,13 @@ namespace Optimizer
         }
 
         /// <summary>
-        /// Every close request is vetoed, including requests from code calling Close. Each one is
-        /// reported as a cancel instead, just as the button reports it.
+        /// Every user's close request is vetoed, including requests from code calling Close;
+        /// application exit and shutdown are not. Each one is reported as a cancel, just as the
+        /// button reports it.
         /// </summary>
         private void optim_info_FormClosing(object sender, FormClosingEventArgs e)
         {
-            e.Cancel = true;
+            e.Cancel = e.CloseReason == CloseReason.UserClosing;
             EventArgs v = new EventArgs();
             if (handelsen_cancel != null)
                 handelsen_cancel(this, v);

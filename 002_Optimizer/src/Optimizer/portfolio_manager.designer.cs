@@ -266,6 +266,7 @@ namespace Optimizer {
         }
 
         private void portfolio_manager_FormClosing(object sender, FormClosingEventArgs e) {
+            if (e.CloseReason != CloseReason.UserClosing) return;
             e.Cancel = true;
 
             EventArgs args = new EventArgs();

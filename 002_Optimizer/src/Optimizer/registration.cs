@@ -131,7 +131,9 @@ namespace Optimizer
 
 		private void registration_FormClosing(object sender, FormClosingEventArgs e)
 		{
-			// Hidden, not closed, so the same instance is shown again next time.
+			// Hidden, not closed, so the same instance is shown again next time; application exit
+			// and shutdown close it.
+			if (e.CloseReason != CloseReason.UserClosing) return;
 			e.Cancel = true;
 			this.raise_handelsen_quit(this, new System.EventArgs());
 			this.Visible = false;

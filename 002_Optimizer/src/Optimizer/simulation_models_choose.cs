@@ -407,12 +407,13 @@ namespace Optimizer
 		#endregion
 
         /// <summary>
-        /// Cancelling the close keeps the form and its controls alive, so the caller can keep
+        /// Cancelling a user's close keeps the form and its controls alive, so the caller can keep
         /// reading checkbox states and show the same instance again. The close is reported as a
-        /// cancel, the same as the Cancel button.
+        /// cancel, the same as the Cancel button. Application exit and shutdown close it.
         /// </summary>
         private void simulation_models_choose_FormClosing(object sender, FormClosingEventArgs e)
         {
+            if (e.CloseReason != CloseReason.UserClosing) return;
             e.Cancel = true;
             EventArgs en = new EventArgs();
             this.raise_handelsen_cancel(this, en);

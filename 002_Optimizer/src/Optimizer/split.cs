@@ -338,8 +338,9 @@ namespace Optimizer
 
         private void split_FormClosing(object sender, FormClosingEventArgs e)
         {
-            // Closing is always refused here; the request becomes handelsen_cancel, so the owner
-            // decides what happens to the dialog.
+            // A user's close is refused here; the request becomes handelsen_cancel, so the owner
+            // decides what happens to the dialog. Application exit and shutdown close it.
+            if (e.CloseReason != CloseReason.UserClosing) return;
             e.Cancel = true;
             EventArgs e2 = new EventArgs();
             raise_handelsen_cancel(this, e2);
