@@ -161,6 +161,8 @@ public class AnalysisTests
             form.settings.maximize_vol = true;
             form.scan();
             Assert.Equal("E0", form.data_array.item[form.shown[0]].name);
+            // Returns 0 and ln 1.1: mean ln 1.1 / 2, squared sum (ln 1.1)² / 2.
+            Assert.Equal(Math.Log(1.1) * Math.Sqrt(126), Module1.annual_volatility(new[] { 100.0, 100, 110 }, 2), 9);
 
             // Beta against the portfolio: higher is better only if maximize_cov.
             form.settings.weight_scan = new[] { 0, 0, 0, 0, 0, 0, 0, 100 };

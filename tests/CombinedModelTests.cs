@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Runtime.Serialization.Formatters.Binary;
 using Optimizer;
 using Xunit;
 
@@ -46,6 +47,16 @@ public class CombinedModelTests
             double[] w = Enumerable.Range(0, 5).Select(k => comb.get_dmax(0, k)).ToArray();
             Assert.True((w[1] + w[3] + w[4]) / w.Sum() >= 0.5);
             Assert.All(w, x => Assert.True(x == 0 || x == 1));
+
+            // A copy made by serialization has its own buffers and optimizes like the original.
+            BinaryFormatter formatter = new BinaryFormatter();
+            MemoryStream stream = new MemoryStream();
+            formatter.Serialize(stream, comb);
+            stream.Position = 0;
+            combination copy = (combination)formatter.Deserialize(stream);
+            Assert.Equal(300 - 148, copy.get_optim_choice(300).Length);
+            Assert.Equal(best, copy.optimize(a, "rectangular", false, 0, false, models, 2), 9);
+            Assert.Equal(comb.get_wcs(300), copy.get_wcs(300));
         }
     }
 

@@ -56,6 +56,7 @@ public class DataTests
         Assert.Equal(new[] { "DELTA" }, s.get_name_short("USA", 0));
         s.clear_sublist("USA");
         Assert.Empty(s.get_sub_list("USA"));
+        Assert.Equal(999, s.get_sub_index("USA", "Energy"));
         Assert.Null(s.get_name_short("Gamma Co"));
     }
 

@@ -2261,10 +2261,10 @@ internal unsafe partial class Module1
 
 	/// <summary>
 	/// Uses the last N log returns, ln(x[i] / x[i-1]) for i from length - N to the end, so x needs
-	/// at least N + 1 values and N = 1 divides by zero. Both the mean and the variance divide by N
-	/// - 1, and the squared deviations are scaled by 252 / (N - 1) before the square root. Example:
-	/// x = 100, 100, 110 with N = 2 gives returns 0 and 0.0953, mean 0.0953, squared sum 0.00908,
-	/// result sqrt(252 × 0.00908) ≈ 1.51.
+	/// at least N + 1 values and N = 1 divides by zero. The mean divides by N, the variance by
+	/// N - 1: the squared deviations are scaled by 252 / (N - 1) before the square root. Example:
+	/// x = 100, 100, 110 with N = 2 gives returns 0 and 0.0953, mean 0.0477, squared sum 0.00454,
+	/// result sqrt(252 × 0.00454) ≈ 1.07.
 	/// </summary>
 	internal static double annual_volatility(double[] x, int N)
 	{
@@ -2279,7 +2279,7 @@ internal unsafe partial class Module1
 			meanReturn = System.Math.Log(current / x[previous]) + meanReturn;
 		}
 		double periods = (double)(N - 1);
-		meanReturn = meanReturn / periods;
+		meanReturn = meanReturn / N;
 		double squaredSum = 0.0;
 		index = start;
 		if (index < length)

@@ -49,9 +49,9 @@ public class combination
 	/// </summary>
 	private double[][] dmax;
 	/// <summary>
-	/// The pointer fields are NonSerialized, so they are null after deserialization. Only the
-	/// dmax_*_n buffers are reallocated, by dmax_to_native; wcs and optim_choice are set only in
-	/// the constructor.
+	/// The pointer fields are NonSerialized, so they are null after deserialization. The dmax_*_n
+	/// buffers are reallocated by dmax_to_native; wcs and optim_choice are set in the constructor
+	/// and again by reallocate after deserialization.
 	/// </summary>
 	[NonSerialized()]
 	private unsafe double* wcs;
@@ -140,6 +140,13 @@ public class combination
 		  parameters = new string[5];
 
 		  this.optim_choice = (int*)Module1.rf((uint)(4 * N));
+		  this.wcs = (double*)Module1.rf((uint)(8 * N_def));
+	}
+
+	[System.Runtime.Serialization.OnDeserialized()]
+	private unsafe void reallocate(System.Runtime.Serialization.StreamingContext context)
+	{
+		  this.optim_choice = (int*)Module1.rf((uint)(4 * N_def));
 		  this.wcs = (double*)Module1.rf((uint)(8 * N_def));
 	}
 
@@ -361,7 +368,8 @@ public class combination
 	/// <summary>
 	/// Passes wcs, a new N_show-element array and N_show to Module1.arraycopy. It then keeps the
 	/// same window as get_optim_choice: with N_show 100 and t0 10, ws[8..99] becomes a 92-element
-	/// result whose first element is overwritten with NaN.
+	/// result whose first element is overwritten with NaN. When N_show equals t0-2 the result is
+	/// empty.
 	/// </summary>
 	public unsafe double[] get_wcs(int N_show)
 	{
@@ -375,7 +383,8 @@ public class combination
 		n_show = N_show - t0_m + 2;
 		out_string = new double[n_show - 1 + 1];
 		Array.Copy(ws, t0_m - 2, out_string, 0, n_show);
-		out_string[0] = double.NaN;
+		if (n_show > 0)
+			out_string[0] = double.NaN;
 		return out_string;
 	}
 

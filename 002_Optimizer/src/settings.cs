@@ -277,11 +277,11 @@ internal class settings {
     }
 
     public int get_sub_index(string country, string sub_name) {
-        // Returns 999 when either the country or the group is missing. The last matching group
-        // wins, as in get_country_index.
+        // Returns 999 when either the country or the group is missing, also when the country's
+        // sublist is null. The last matching group wins, as in get_country_index.
         int sub_index = 999;
         foreach (country_list c in master_list.countries) {
-            if (c.name == country) {
+            if (c.name == country && c.sublist != null) {
                 foreach (sub_country_list group in master_list.countries[Array.IndexOf(master_list.countries, c)].sublist) {
                     if (group.name == sub_name) {
                         sub_index = Array.IndexOf(master_list.countries[Array.IndexOf(master_list.countries, c)].sublist, group);
