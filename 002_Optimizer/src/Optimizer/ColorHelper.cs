@@ -7,8 +7,8 @@ namespace Optimizer
     public static class ColorHelper
     {
         /// <summary>
-        /// Returns hue in degrees from 0 up to 360, and saturation and value from 0 to 1. Black is
-        /// reported as hue -1 with saturation 0.
+        /// Returns hue in degrees from 0 up to 360, and saturation and value from 0 to 1. Black and
+        /// grays (red, green and blue equal) are reported as hue -1 with saturation 0.
         /// </summary>
         public static void HSVFromRGB(Color color, out double hue, out double saturation, out double value)
         {
@@ -25,9 +25,9 @@ namespace Optimizer
 
             r = max - min;
 
-            // max is zero only for black. Hue is then left at -1 and the method returns early,
-            // before the divisions by r below.
-            if (max != 0)
+            // r is zero only for black and grays. Hue is then set to -1 and the method returns
+            // early, before the divisions by r below.
+            if (r != 0)
                 saturation = r / max;
             else
             {

@@ -66,7 +66,7 @@ namespace Optimizer
             }
         }
 
-        // Every pixel becomes the accent colour; its alpha is the inverse of the source pixel's alpha.
+        // Every pixel becomes the accent colour; its alpha is the source pixel's alpha.
         private static Bitmap Create(Image source, Color accent)
         {
             using (Bitmap original = new Bitmap(source.Width, source.Height, PixelFormat.Format32bppArgb))
@@ -98,10 +98,9 @@ namespace Optimizer
                                 // The arithmetic shift sign-extends when alpha is 128 or more, so
                                 // the mask keeps only the alpha byte.
                                 int value = (row[x] >> 24) & 0xFF;
-                                // Inverts coverage: an opaque source pixel (255) becomes fully
-                                // transparent, a transparent one (0) fully opaque.
-                                int ceiling = 255 - value;
-                                row[x] = (ceiling << 24) | tint;
+                                // Keeps coverage: the logo is tinted, its transparent background
+                                // stays transparent.
+                                row[x] = (value << 24) | tint;
                             }
                             Marshal.Copy(row, 0, dstRow, row.Length);
                         }

@@ -72,6 +72,7 @@ namespace Optimizer
             // Clicking the tile body flips the hosted checkbox; the border colour in OnPaint
             // follows the checkbox state.
             _check.Checked = !_check.Checked;
+            Invalidate();
             base.OnClick(e);
         }
 

@@ -46,7 +46,7 @@ namespace Optimizer
             // reach it after a click.
             SetStyle(ControlStyles.UserPaint | ControlStyles.ResizeRedraw | ControlStyles.Selectable | ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer, true);
             Dock = DockStyle.Left;
-            Width = _expandedWidth;
+            Width = Draw.SI(_expandedWidth);
             TabStop = true;
             Font = Typography.Get(10, Typography.Weight.Regular);
         }

@@ -580,7 +580,8 @@ namespace Optimizer
                 return false;
             }
             // Clicks anywhere but the anchor dismiss; only a click on the bubble itself is
-            // consumed. Scrolling and key presses dismiss too, and Escape is consumed.
+            // consumed. Scrolling and key presses (except Space on the anchor) dismiss too, and Escape
+            // is consumed.
             switch (m.Msg)
             {
                 case WM_LBUTTONDOWN:
@@ -607,6 +608,12 @@ namespace Optimizer
                     return false;
                 case WM_KEYDOWN:
                 case WM_SYSKEYDOWN:
+                    // Space on the anchor passes through, so the anchor's click on release calls
+                    // Toggle, which closes the open tip.
+                    if (_anchor != null && _anchor.IsHandleCreated && m.HWnd == _anchor.Handle && ((int)m.WParam & 0xFFFF) == 0x20)
+                    {
+                        return false;
+                    }
                     BeginInvoke(new Action(Dismiss));
                     // The low word of WParam is the virtual key; 0x1B is Escape, which is consumed
                     // so the host does not also act on it. Every other key still reaches its
