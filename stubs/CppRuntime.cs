@@ -9,13 +9,13 @@ using System.Runtime.InteropServices;
 internal unsafe partial class Module1
 {
 	// C++ operator new[] and operator new: unmanaged memory.
-	internal static void* rf(uint size) { return (void*)Marshal.AllocHGlobal((int)size); }
+	internal static void* OperatorNewArray(uint size) { return (void*)Marshal.AllocHGlobal((int)size); }
 
-	internal static void* @new(uint size) { return (void*)Marshal.AllocHGlobal((int)size); }
+	internal static void* OperatorNew(uint size) { return (void*)Marshal.AllocHGlobal((int)size); }
 
 	// std::string::assign(const char*, size): up to 15 bytes inline at offset 4, else a heap copy
 	// whose pointer sits at offset 4; length at 20, capacity at 24.
-	internal static std.an* qj(std.an* a, sbyte* ptr, uint size)
+	internal static std.basic_string* StringAssign(std.basic_string* a, sbyte* ptr, uint size)
 	{
 		byte* text = (byte*)a + 4;
 		if (size > 15)
@@ -36,22 +36,22 @@ internal unsafe partial class Module1
 	}
 
 	// std::string::assign(const string&, offset, count)
-	internal static std.an* qj(std.an* a, std.an* right, uint offset, uint count)
+	internal static std.basic_string* StringAssign(std.basic_string* a, std.basic_string* right, uint offset, uint count)
 	{
 		uint length = *(uint*)((byte*)right + 20);
 		sbyte* text = 16 <= *(uint*)((byte*)right + 24) ? *(sbyte**)((byte*)right + 4) : (sbyte*)((byte*)right + 4);
 		if (count > length - offset)
 			count = length - offset;
-		return Module1.qj(a, text + offset, count);
+		return Module1.StringAssign(a, text + offset, count);
 	}
 
-	internal static bool ms() { return true; }
+	internal static bool IsReady() { return true; }
 
-	internal static void mr() { }
+	internal static void MakeReady() { }
 
-	internal static void mu() { }
+	internal static void AppDomainCleanup() { }
 
-	internal static void ma(d.LanguageSupport* a) { }
+	internal static void InitializeModule(d.LanguageSupport* a) { }
 
 	internal static int _atexit_m_appdomain(delegate*<void> function) { return 0; }
 
@@ -63,11 +63,11 @@ internal unsafe partial class Module1
 namespace std
 {
 	[StructLayout(LayoutKind.Explicit, Size = 28)]
-	internal struct an { }
-	internal struct ao { }
-	internal struct ap { }
-	internal struct aq { }
-	internal struct ar { }
+	internal struct basic_string { }
+	internal struct istream { }
+	internal struct wistream { }
+	internal struct ostream { }
+	internal struct wostream { }
 	internal struct bad_alloc { }
 	internal struct logic_error { }
 	internal struct locale
@@ -95,7 +95,7 @@ namespace b
 	internal struct af { }
 }
 
-internal struct h { }
+internal struct gcroot { }
 internal struct o { }
 internal struct z { }
 internal struct ae { }

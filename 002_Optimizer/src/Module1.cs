@@ -6,7 +6,7 @@ internal unsafe partial class Module1
 	/// routines in the library named native, the C runtime and kernel32 activation contexts, plus
 	/// FixedAddressValueType statics whose addresses stay put. Startup keeps an error message in a
 	/// GCHandle, brackets work with an activation context, and lets only the first unload run the
-	/// exit callback. String helpers work on the std.an layout by byte offset: capacity at 24,
+	/// exit callback. String helpers work on the std.basic_string layout by byte offset: capacity at 24,
 	/// length at 20, and text either inline or behind a pointer at 4. Array math, volatility, Hurst
 	/// and beta estimators follow, and main starts Form1. All of it assumes 4-byte pointers.
 	/// </summary>
@@ -26,7 +26,7 @@ internal unsafe partial class Module1
 	/// stdcall on 32-bit Windows.
 	/// </summary>
 	[System.Runtime.InteropServices.DllImport("native", EntryPoint="combination_func")]
-	public static extern void combination_func(double* nom_max, double* a, double* a_diff, int N, int t0, int M, std.an* window, bool start_condition, double courtage, bool robopt, int delay_M, int* optim_choice, double* d11, int d11_length, double* d22, int d22_length, double* d33, int d33_length, double* d44, int d44_length, double* d55, int d55_length, double* dmax_0, double* dmax_1, double* dmax_2, double* dmax_3, double* dmax_4, double* wcs, int* models, double* dmax_st1_n, double* dmax_st1b_n, double* dmax_st2_n, double* dmax_msk_n, double* dmax_mom_n, double* dmax_rs1_n, double* dmax_rs2_n, double* dmax_rg1_n, double* dmax_rg2_n, double* dmax_par_n, double* dmax_ms2_n, double* dmax_mo2_n, double* dmax_str_n, double* dmax_stl_n);
+	public static extern void combination_func(double* nom_max, double* a, double* a_diff, int N, int t0, int M, std.basic_string* window, bool start_condition, double courtage, bool robopt, int delay_M, int* optim_choice, double* d11, int d11_length, double* d22, int d22_length, double* d33, int d33_length, double* d44, int d44_length, double* d55, int d55_length, double* dmax_0, double* dmax_1, double* dmax_2, double* dmax_3, double* dmax_4, double* wcs, int* models, double* dmax_st1_n, double* dmax_st1b_n, double* dmax_st2_n, double* dmax_msk_n, double* dmax_mom_n, double* dmax_rs1_n, double* dmax_rs2_n, double* dmax_rg1_n, double* dmax_rg2_n, double* dmax_par_n, double* dmax_ms2_n, double* dmax_mo2_n, double* dmax_str_n, double* dmax_stl_n);
 
 	/// <summary>
 	/// Unlike the other routines, neural_func receives d11 to d55 as single values with no counts,
@@ -35,7 +35,7 @@ internal unsafe partial class Module1
 	/// level must be built from pinned or unmanaged memory first.
 	/// </summary>
 	[System.Runtime.InteropServices.DllImport("native", EntryPoint="neural_func")]
-	public static extern void neural_func(double* nom_max, double* a, double* a_diff, int N, int N_oldopt, int t0, int M, std.an* window, bool start_condition, double courtage, bool robopt, int delay_M, int* optim_choice, int d11, int d22, double d33, double d44, double d55, double* p, double**** weight, bool optim, bool standard);
+	public static extern void neural_func(double* nom_max, double* a, double* a_diff, int N, int N_oldopt, int t0, int M, std.basic_string* window, bool start_condition, double courtage, bool robopt, int delay_M, int* optim_choice, int d11, int d22, double d33, double d44, double d55, double* p, double**** weight, bool optim, bool standard);
 
 	/// <summary>
 	/// N is the only count: a and amed are raw pointers with no length, so their sizes rest on the
@@ -50,7 +50,7 @@ internal unsafe partial class Module1
 	/// d11 and d22 are int arrays paired with dmax_0 and dmax_1, and amed1 and amed2 come last.
 	/// </summary>
 	[System.Runtime.InteropServices.DllImport("native", EntryPoint="medelskar_func")]
-	public static extern void medelskar_func(double* nom_max, double* a, double* a_diff, int N, int t0, int M, std.an* window, bool start_condition, double courtage, bool robopt, bool robpar, int delay_M, int* optim_choice, int* d11, int d11_length, int* d22, int d22_length, double* dmax_0, double* dmax_1, double* amed1, double* amed2);
+	public static extern void medelskar_func(double* nom_max, double* a, double* a_diff, int N, int t0, int M, std.basic_string* window, bool start_condition, double courtage, bool robopt, bool robpar, int delay_M, int* optim_choice, int* d11, int d11_length, int* d22, int d22_length, double* dmax_0, double* dmax_1, double* amed1, double* amed2);
 
 	/// <summary>
 	/// Element types differ between sibling routines: here d11 is a double array while d22 and d33
@@ -58,42 +58,42 @@ internal unsafe partial class Module1
 	/// check each pointer type against the native prototype when changing a call.
 	/// </summary>
 	[System.Runtime.InteropServices.DllImport("native", EntryPoint="medelskar_iir_func")]
-	public static extern void medelskar_iir_func(double* nom_max, double* a, double* a_diff, int N, int t0, int M, std.an* window, bool start_condition, double courtage, bool robopt, bool robpar, int delay_M, int* optim_choice, double* d11, int d11_length, int* d22, int d22_length, int* d33, int d33_length, double* dmax_0, double* dmax_1, double* dmax_2, double* amed1, double* amed2);
+	public static extern void medelskar_iir_func(double* nom_max, double* a, double* a_diff, int N, int t0, int M, std.basic_string* window, bool start_condition, double courtage, bool robopt, bool robpar, int delay_M, int* optim_choice, double* d11, int d11_length, int* d22, int d22_length, int* d33, int d33_length, double* dmax_0, double* dmax_1, double* dmax_2, double* amed1, double* amed2);
 
 	/// <summary>
 	/// Same shape as medelskar_func, with two int parameter arrays and two dmax slots; mom_osc and
 	/// amed are the trailing buffers.
 	/// </summary>
 	[System.Runtime.InteropServices.DllImport("native", EntryPoint="momentum_func")]
-	public static extern void momentum_func(double* nom_max, double* a, double* a_diff, int N, int t0, int M, std.an* window, bool start_condition, double courtage, bool robopt, bool robpar, int delay_M, int* optim_choice, int* d11, int d11_length, int* d22, int d22_length, double* dmax_0, double* dmax_1, double* mom_osc, double* amed);
+	public static extern void momentum_func(double* nom_max, double* a, double* a_diff, int N, int t0, int M, std.basic_string* window, bool start_condition, double courtage, bool robopt, bool robpar, int delay_M, int* optim_choice, int* d11, int d11_length, int* d22, int d22_length, double* dmax_0, double* dmax_1, double* mom_osc, double* amed);
 
 	/// <summary>
 	/// This routine takes a third parameter array: d11 and d33 are int, d22 is double, each
 	/// followed by its count, and dmax_0 to dmax_2 line up with them in that order.
 	/// </summary>
 	[System.Runtime.InteropServices.DllImport("native", EntryPoint="momentum_iir_func")]
-	public static extern void momentum_iir_func(double* nom_max, double* a, double* a_diff, int N, int t0, int M, std.an* window, bool start_condition, double courtage, bool robopt, bool robpar, int delay_M, int* optim_choice, int* d11, int d11_length, double* d22, int d22_length, int* d33, int d33_length, double* dmax_0, double* dmax_1, double* dmax_2, double* mom_osc, double* amed);
+	public static extern void momentum_iir_func(double* nom_max, double* a, double* a_diff, int N, int t0, int M, std.basic_string* window, bool start_condition, double courtage, bool robopt, bool robpar, int delay_M, int* optim_choice, int* d11, int d11_length, double* d22, int d22_length, int* d33, int d33_length, double* dmax_0, double* dmax_1, double* dmax_2, double* mom_osc, double* amed);
 
 	/// <summary>
 	/// One int array and three double arrays, matched in order by four dmax slots; SAR and amed
 	/// follow.
 	/// </summary>
 	[System.Runtime.InteropServices.DllImport("native", EntryPoint="parabolic_func")]
-	public static extern void parabolic_func(double* nom_max, double* a, double* a_diff, int N, int t0, int M, std.an* window, bool start_condition, double courtage, bool robopt, bool robpar, int delay_M, int* optim_choice, int* d11, int d11_length, double* d22, int d22_length, double* d33, int d33_length, double* d44, int d44_length, double* dmax_0, double* dmax_1, double* dmax_2, double* dmax_3, double* SAR, double* amed);
+	public static extern void parabolic_func(double* nom_max, double* a, double* a_diff, int N, int t0, int M, std.basic_string* window, bool start_condition, double courtage, bool robopt, bool robpar, int delay_M, int* optim_choice, int* d11, int d11_length, double* d22, int d22_length, double* d33, int d33_length, double* d44, int d44_length, double* dmax_0, double* dmax_1, double* dmax_2, double* dmax_3, double* SAR, double* amed);
 
 	/// <summary>
 	/// All four parameter arrays are int here; filt_info, pred_info and amed are the trailing
 	/// buffers, again passed with no counts.
 	/// </summary>
 	[System.Runtime.InteropServices.DllImport("native", EntryPoint="reg1_func")]
-	public static extern void reg1_func(double* nom_max, double* a, double* a_diff, int N, int t0, int M, std.an* window, bool start_condition, double courtage, bool robopt, bool robpar, int delay_M, int* optim_choice, int* d11, int d11_length, int* d22, int d22_length, int* d33, int d33_length, int* d44, int d44_length, double* dmax_0, double* dmax_1, double* dmax_2, double* dmax_3, double* filt_info, double* pred_info, double* amed);
+	public static extern void reg1_func(double* nom_max, double* a, double* a_diff, int N, int t0, int M, std.basic_string* window, bool start_condition, double courtage, bool robopt, bool robpar, int delay_M, int* optim_choice, int* d11, int d11_length, int* d22, int d22_length, int* d33, int d33_length, int* d44, int d44_length, double* dmax_0, double* dmax_1, double* dmax_2, double* dmax_3, double* filt_info, double* pred_info, double* amed);
 
 	/// <summary>
 	/// Same parameter arrays as reg1_func, but a single pred_osc buffer before amed instead of the
 	/// two info buffers.
 	/// </summary>
 	[System.Runtime.InteropServices.DllImport("native", EntryPoint="reg2_func")]
-	public static extern void reg2_func(double* nom_max, double* a, double* a_diff, int N, int t0, int M, std.an* window, bool start_condition, double courtage, bool robopt, bool robpar, int delay_M, int* optim_choice, int* d11, int d11_length, int* d22, int d22_length, int* d33, int d33_length, int* d44, int d44_length, double* dmax_0, double* dmax_1, double* dmax_2, double* dmax_3, double* pred_osc, double* amed);
+	public static extern void reg2_func(double* nom_max, double* a, double* a_diff, int N, int t0, int M, std.basic_string* window, bool start_condition, double courtage, bool robopt, bool robpar, int delay_M, int* optim_choice, int* d11, int d11_length, int* d22, int d22_length, int* d33, int d33_length, int* d44, int d44_length, double* dmax_0, double* dmax_1, double* dmax_2, double* dmax_3, double* pred_osc, double* amed);
 
 	/// <summary>
 	/// rsi1_func and rsi2_func share one signature, two int arrays then two double arrays, four
@@ -101,30 +101,30 @@ internal unsafe partial class Module1
 	/// arguments.
 	/// </summary>
 	[System.Runtime.InteropServices.DllImport("native", EntryPoint="rsi1_func")]
-	public static extern void rsi1_func(double* nom_max, double* a, double* a_diff, int N, int t0, int M, std.an* window, bool start_condition, double courtage, bool robopt, bool robpar, int delay_M, int* optim_choice, int* d11, int d11_length, int* d22, int d22_length, double* d33, int d33_length, double* d44, int d44_length, double* dmax_0, double* dmax_1, double* dmax_2, double* dmax_3, double* r, double* amed);
+	public static extern void rsi1_func(double* nom_max, double* a, double* a_diff, int N, int t0, int M, std.basic_string* window, bool start_condition, double courtage, bool robopt, bool robpar, int delay_M, int* optim_choice, int* d11, int d11_length, int* d22, int d22_length, double* d33, int d33_length, double* d44, int d44_length, double* dmax_0, double* dmax_1, double* dmax_2, double* dmax_3, double* r, double* amed);
 
 	[System.Runtime.InteropServices.DllImport("native", EntryPoint="rsi2_func")]
-	public static extern void rsi2_func(double* nom_max, double* a, double* a_diff, int N, int t0, int M, std.an* window, bool start_condition, double courtage, bool robopt, bool robpar, int delay_M, int* optim_choice, int* d11, int d11_length, int* d22, int d22_length, double* d33, int d33_length, double* d44, int d44_length, double* dmax_0, double* dmax_1, double* dmax_2, double* dmax_3, double* r, double* amed);
+	public static extern void rsi2_func(double* nom_max, double* a, double* a_diff, int N, int t0, int M, std.basic_string* window, bool start_condition, double courtage, bool robopt, bool robpar, int delay_M, int* optim_choice, int* d11, int d11_length, int* d22, int d22_length, double* d33, int d33_length, double* d44, int d44_length, double* dmax_0, double* dmax_1, double* dmax_2, double* dmax_3, double* r, double* amed);
 
 	/// <summary>
 	/// stoch1_func and stoch1_inv_func take identical arguments in identical order, ending with s1
 	/// and s2.
 	/// </summary>
 	[System.Runtime.InteropServices.DllImport("native", EntryPoint="stoch1_func")]
-	public static extern void stoch1_func(double* nom_max, double* a, double* a_diff, int N, int t0, int M, std.an* window, bool start_condition, double courtage, bool robopt, bool robpar, int delay_M, int* optim_choice, int* d11, int d11_length, int* d22, int d22_length, double* d33, int d33_length, double* d44, int d44_length, double* dmax_0, double* dmax_1, double* dmax_2, double* dmax_3, double* s1, double* s2);
+	public static extern void stoch1_func(double* nom_max, double* a, double* a_diff, int N, int t0, int M, std.basic_string* window, bool start_condition, double courtage, bool robopt, bool robpar, int delay_M, int* optim_choice, int* d11, int d11_length, int* d22, int d22_length, double* d33, int d33_length, double* d44, int d44_length, double* dmax_0, double* dmax_1, double* dmax_2, double* dmax_3, double* s1, double* s2);
 
 	[System.Runtime.InteropServices.DllImport("native", EntryPoint="stoch1_inv_func")]
-	public static extern void stoch1_inv_func(double* nom_max, double* a, double* a_diff, int N, int t0, int M, std.an* window, bool start_condition, double courtage, bool robopt, bool robpar, int delay_M, int* optim_choice, int* d11, int d11_length, int* d22, int d22_length, double* d33, int d33_length, double* d44, int d44_length, double* dmax_0, double* dmax_1, double* dmax_2, double* dmax_3, double* s1, double* s2);
+	public static extern void stoch1_inv_func(double* nom_max, double* a, double* a_diff, int N, int t0, int M, std.basic_string* window, bool start_condition, double courtage, bool robopt, bool robpar, int delay_M, int* optim_choice, int* d11, int d11_length, int* d22, int d22_length, double* d33, int d33_length, double* d44, int d44_length, double* dmax_0, double* dmax_1, double* dmax_2, double* dmax_3, double* s1, double* s2);
 
 	/// <summary>
 	/// stoch2_func and stochrsi_func take five parameter arrays, two int and three double, matched
 	/// by dmax_0 to dmax_4.
 	/// </summary>
 	[System.Runtime.InteropServices.DllImport("native", EntryPoint="stoch2_func")]
-	public static extern void stoch2_func(double* nom_max, double* a, double* a_diff, int N, int t0, int M, std.an* window, bool start_condition, double courtage, bool robopt, bool robpar, int delay_M, int* optim_choice, int* d11, int d11_length, int* d22, int d22_length, double* d33, int d33_length, double* d44, int d44_length, double* d55, int d55_length, double* dmax_0, double* dmax_1, double* dmax_2, double* dmax_3, double* dmax_4, double* s1, double* s2);
+	public static extern void stoch2_func(double* nom_max, double* a, double* a_diff, int N, int t0, int M, std.basic_string* window, bool start_condition, double courtage, bool robopt, bool robpar, int delay_M, int* optim_choice, int* d11, int d11_length, int* d22, int d22_length, double* d33, int d33_length, double* d44, int d44_length, double* d55, int d55_length, double* dmax_0, double* dmax_1, double* dmax_2, double* dmax_3, double* dmax_4, double* s1, double* s2);
 
 	[System.Runtime.InteropServices.DllImport("native", EntryPoint="stochrsi_func")]
-	public static extern void stochrsi_func(double* nom_max, double* a, double* a_diff, int N, int t0, int M, std.an* window, bool start_condition, double courtage, bool robopt, bool robpar, int delay_M, int* optim_choice, int* d11, int d11_length, int* d22, int d22_length, double* d33, int d33_length, double* d44, int d44_length, double* d55, int d55_length, double* dmax_0, double* dmax_1, double* dmax_2, double* dmax_3, double* dmax_4, double* s1, double* s2);
+	public static extern void stochrsi_func(double* nom_max, double* a, double* a_diff, int N, int t0, int M, std.basic_string* window, bool start_condition, double courtage, bool robopt, bool robpar, int delay_M, int* optim_choice, int* d11, int d11_length, int* d22, int d22_length, double* d33, int d33_length, double* d44, int d44_length, double* d55, int d55_length, double* dmax_0, double* dmax_1, double* dmax_2, double* dmax_3, double* dmax_4, double* s1, double* s2);
 
 	/// <summary>
 	/// Marshaling binds by position, so the parameter named courage receives the value in the slot
@@ -132,7 +132,7 @@ internal unsafe partial class Module1
 	/// dmax slots and ends with the lock_limit flag after min_limit, max_limit and amed.
 	/// </summary>
 	[System.Runtime.InteropServices.DllImport("native", EntryPoint="stoploss_func")]
-	public static extern void stoploss_func(double* nom_max, double* a, double* a_diff, int N, int t0, int M, std.an* window, bool start_condition, double courage, bool robopt, bool robpar, int delay_M, int* optim_choice, int* d11, int d11_length, double* d22, int d22_length, double* d33, int d33_length, double* dmax_0, double* dmax_1, double* dmax_2, double* min_limit, double* max_limit, double* amed, bool lock_limit);
+	public static extern void stoploss_func(double* nom_max, double* a, double* a_diff, int N, int t0, int M, std.basic_string* window, bool start_condition, double courage, bool robopt, bool robpar, int delay_M, int* optim_choice, int* d11, int d11_length, double* d22, int d22_length, double* d33, int d33_length, double* dmax_0, double* dmax_1, double* dmax_2, double* min_limit, double* max_limit, double* amed, bool lock_limit);
 
 	/// <summary>
 	/// ActivateActCtx, DeactivateActCtx and ReleaseActCtx are called by the ActivationContext
@@ -282,10 +282,10 @@ internal unsafe partial class Module1
 	public static extern std.locale._Locimp** GetClassicLocalePointer();
 
 	[System.Runtime.InteropServices.DllImport("msvcm80.dll", EntryPoint="?_Cin_func@std@@YAAAV?$basic_istream@DU?$char_traits@D@std@@@1@XZ", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true), System.Security.SuppressUnmanagedCodeSecurity]
-	public static extern std.ao* GetCin();
+	public static extern std.istream* GetCin();
 
 	[System.Runtime.InteropServices.DllImport("msvcm80.dll", EntryPoint="?_Wclog_func@std@@YAAAV?$basic_ostream@_WU?$char_traits@_W@std@@@1@XZ", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true), System.Security.SuppressUnmanagedCodeSecurity]
-	public static extern std.ar* GetWclog();
+	public static extern std.wostream* GetWclog();
 
 	[System.Runtime.InteropServices.DllImport("msvcm80.dll", EntryPoint="?_Id_func@?$codecvt@_WDH@std@@SAAAVid@locale@2@XZ", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true), System.Security.SuppressUnmanagedCodeSecurity]
 	public static extern std.locale.id* GetCodecvtWcharId();
@@ -294,13 +294,13 @@ internal unsafe partial class Module1
 	public static extern int* GetBadOffset();
 
 	[System.Runtime.InteropServices.DllImport("msvcm80.dll", EntryPoint="?_Wcerr_func@std@@YAAAV?$basic_ostream@_WU?$char_traits@_W@std@@@1@XZ", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true), System.Security.SuppressUnmanagedCodeSecurity]
-	public static extern std.ar* GetWcerr();
+	public static extern std.wostream* GetWcerr();
 
 	[System.Runtime.InteropServices.DllImport("msvcm80.dll", EntryPoint="?_Id_func@?$ctype@G@std@@SAAAVid@locale@2@XZ", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true), System.Security.SuppressUnmanagedCodeSecurity]
 	public static extern std.locale.id* GetCtypeUshortId();
 
 	[System.Runtime.InteropServices.DllImport("msvcm80.dll", EntryPoint="?_Cout_func@std@@YAAAV?$basic_ostream@DU?$char_traits@D@std@@@1@XZ", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true), System.Security.SuppressUnmanagedCodeSecurity]
-	public static extern std.aq* GetCout();
+	public static extern std.ostream* GetCout();
 
 	[System.Runtime.InteropServices.DllImport("msvcm80.dll", EntryPoint="?_Id_func@?$ctype@_W@std@@SAAAVid@locale@2@XZ", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true), System.Security.SuppressUnmanagedCodeSecurity]
 	public static extern std.locale.id* GetCtypeWcharId();
@@ -309,22 +309,22 @@ internal unsafe partial class Module1
 	public static extern long* GetFilePositionZero();
 
 	[System.Runtime.InteropServices.DllImport("msvcm80.dll", EntryPoint="?_Clog_func@std@@YAAAV?$basic_ostream@DU?$char_traits@D@std@@@1@XZ", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true), System.Security.SuppressUnmanagedCodeSecurity]
-	public static extern std.aq* GetClog();
+	public static extern std.ostream* GetClog();
 
 	[System.Runtime.InteropServices.DllImport("msvcm80.dll", EntryPoint="?_Id_func@?$codecvt@GDH@std@@SAAAVid@locale@2@XZ", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true), System.Security.SuppressUnmanagedCodeSecurity]
 	public static extern std.locale.id* GetCodecvtUshortId();
 
 	[System.Runtime.InteropServices.DllImport("msvcm80.dll", EntryPoint="?_Cerr_func@std@@YAAAV?$basic_ostream@DU?$char_traits@D@std@@@1@XZ", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true), System.Security.SuppressUnmanagedCodeSecurity]
-	public static extern std.aq* GetCerr();
+	public static extern std.ostream* GetCerr();
 
 	[System.Runtime.InteropServices.DllImport("msvcm80.dll", EntryPoint="?_Wcin_func@std@@YAAAV?$basic_istream@_WU?$char_traits@_W@std@@@1@XZ", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true), System.Security.SuppressUnmanagedCodeSecurity]
-	public static extern std.ap* GetWcin();
+	public static extern std.wistream* GetWcin();
 
 	[System.Runtime.InteropServices.DllImport("msvcm80.dll", EntryPoint="?_Id_func@?$ctype@D@std@@SAAAVid@locale@2@XZ", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true), System.Security.SuppressUnmanagedCodeSecurity]
 	public static extern std.locale.id* GetCtypeCharId();
 
 	[System.Runtime.InteropServices.DllImport("msvcm80.dll", EntryPoint="?_Wcout_func@std@@YAAAV?$basic_ostream@_WU?$char_traits@_W@std@@@1@XZ", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true), System.Security.SuppressUnmanagedCodeSecurity]
-	public static extern std.ar* GetWcout();
+	public static extern std.wostream* GetWcout();
 
 	[System.Runtime.InteropServices.DllImport("MSVCR80.dll", EntryPoint="memmove_s", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=true), System.Security.SuppressUnmanagedCodeSecurity]
 	public static extern int memmove_s(void* p0, uint p1, void* p2, uint p3);
@@ -497,7 +497,7 @@ internal unsafe partial class Module1
 	/// returned, so reading a stream through them earlier dereferences null.
 	/// </summary>
 	[System.Runtime.CompilerServices.FixedAddressValueType]
-	internal static std.aq* stdClog;
+	internal static std.ostream* stdClog;
 
 	[System.Runtime.CompilerServices.FixedAddressValueType]
 	internal static ax rttiRecord10;
@@ -524,7 +524,7 @@ internal unsafe partial class Module1
 	internal static _s__RTTIBaseClassDescriptor2 baseClassDescriptor4;
 
 	[System.Runtime.CompilerServices.FixedAddressValueType]
-	internal static std.ar* stdWcerr;
+	internal static std.wostream* stdWcerr;
 
 	[System.Runtime.CompilerServices.FixedAddressValueType]
 	internal static ax rttiRecord13;
@@ -536,7 +536,7 @@ internal unsafe partial class Module1
 	internal static b.af rttiRecord15;
 
 	[System.Runtime.CompilerServices.FixedAddressValueType]
-	internal static std.ap* stdWcin;
+	internal static std.wistream* stdWcin;
 
 	/// <summary>
 	/// badOffset, filePositionZero, iosSync, iosIndex, iosInitCount and localeIdCount likewise
@@ -552,13 +552,13 @@ internal unsafe partial class Module1
 	internal static bool* iosSync;
 
 	[System.Runtime.CompilerServices.FixedAddressValueType]
-	internal static std.ao* stdCin;
+	internal static std.istream* stdCin;
 
 	[System.Runtime.CompilerServices.FixedAddressValueType]
 	internal static _s__CatchableType catchableType3;
 
 	[System.Runtime.CompilerServices.FixedAddressValueType]
-	internal static std.aq* stdCout;
+	internal static std.ostream* stdCout;
 
 	[System.Runtime.CompilerServices.FixedAddressValueType]
 	internal static _s__RTTICompleteObjectLocator completeObjectLocator5;
@@ -618,7 +618,7 @@ internal unsafe partial class Module1
 	internal static int* localeIdCount;
 
 	[System.Runtime.CompilerServices.FixedAddressValueType]
-	internal static std.aq* stdCerr;
+	internal static std.ostream* stdCerr;
 
 	[System.Runtime.CompilerServices.FixedAddressValueType]
 	internal static _s__RTTIBaseClassDescriptor2 baseClassDescriptor5;
@@ -630,10 +630,10 @@ internal unsafe partial class Module1
 	internal static std.locale.id* ctypeWcharId;
 
 	[System.Runtime.CompilerServices.FixedAddressValueType]
-	internal static std.ar* stdWclog;
+	internal static std.wostream* stdWclog;
 
 	[System.Runtime.CompilerServices.FixedAddressValueType]
-	internal static std.ar* stdWcout;
+	internal static std.wostream* stdWcout;
 
 	[System.Runtime.CompilerServices.FixedAddressValueType]
 	internal static sbyte* textPointer3;
@@ -800,7 +800,7 @@ internal unsafe partial class Module1
 	{
 		*(int*)((nint)a + 0) = -1;
 		*(int*)((nint)a + 4) = 0;
-		Module1.CreateHandle((h*)((nint)a + 8));
+		Module1.CreateHandle((gcroot*)((nint)a + 8));
 		return a;
 	}
 
@@ -837,8 +837,8 @@ internal unsafe partial class Module1
 				if (0 == Module1.DeactivateActCtx(0, cookie))
 				{
 					handleSlot = (d.ActivationContext*)((nint)a + 8);
-					Module1.SetHandleText((h*)handleSlot, "The C++ module failed to Deactivate WinSXS Activation Context.\n");
-					Module1.ThrowModuleLoadException(Module1.GetHandleText((h*)handleSlot));
+					Module1.SetHandleText((gcroot*)handleSlot, "The C++ module failed to Deactivate WinSXS Activation Context.\n");
+					Module1.ThrowModuleLoadException(Module1.GetHandleText((gcroot*)handleSlot));
 				}
 			}
 		}
@@ -867,7 +867,7 @@ internal unsafe partial class Module1
 	[System.Diagnostics.DebuggerStepThrough]
 	internal static void RegisterUnloadEvents(d.LanguageSupport* a)
 	{
-		Module1.SetHandleText((h*)a, "The C++ module failed to load during registration for the unload events.\n");
+		Module1.SetHandleText((gcroot*)a, "The C++ module failed to load during registration for the unload events.\n");
 		Module1.RegisterModuleUninitializer(new System.EventHandler(Module1.DomainUnload));
 	}
 
@@ -917,7 +917,7 @@ internal unsafe partial class Module1
 	}
 
 	/// <summary>
-	/// Stores a generic message in the handle at offset 0 of a, then calls ma. On any failure the
+	/// Stores a generic message in the handle at offset 0 of a, then calls InitializeModule. On any failure the
 	/// exit callback runs first through CleanupAfterFailure, and the load exception carries the
 	/// text the handle holds at that moment; RegisterUnloadEvents writes to the same slot, so its
 	/// message replaces the generic one if it ran before the failure.
@@ -928,18 +928,18 @@ internal unsafe partial class Module1
 	{
 		try
 		{
-			Module1.SetHandleText((h*)a, "The C++ module failed to load.\n");
-			Module1.ma(a);
+			Module1.SetHandleText((gcroot*)a, "The C++ module failed to load.\n");
+			Module1.InitializeModule(a);
 		}
 		catch (System.Exception exception)
 		{
 			Module1.CleanupAfterFailure(a, exception);
-			Module1.ThrowModuleLoadException(Module1.GetHandleText((h*)a), exception);
+			Module1.ThrowModuleLoadException(Module1.GetHandleText((gcroot*)a), exception);
 		}
 		catch
 		{
 			Module1.CleanupAfterFailure(a, null);
-			Module1.ThrowModuleLoadException(Module1.GetHandleText((h*)a), (System.Exception)null);
+			Module1.ThrowModuleLoadException(Module1.GetHandleText((gcroot*)a), (System.Exception)null);
 		}
 	}
 
@@ -949,13 +949,13 @@ internal unsafe partial class Module1
 	/// </summary>
 	internal static d.LanguageSupport* CreateLanguageSupport(d.LanguageSupport* a)
 	{
-		Module1.CreateHandle((h*)((nint)a + 0));
+		Module1.CreateHandle((gcroot*)((nint)a + 0));
 		return a;
 	}
 
 	internal static void DestroyLanguageSupport(d.LanguageSupport* a)
 	{
-		Module1.FreeHandle((h*)((nint)a + 0));
+		Module1.FreeHandle((gcroot*)((nint)a + 0));
 	}
 
 	/// <summary>
@@ -964,7 +964,7 @@ internal unsafe partial class Module1
 	/// so this slot works only with 32-bit handle values.
 	/// </summary>
 	[System.Diagnostics.DebuggerStepThrough]
-	internal static h* CreateHandle(h* a)
+	internal static gcroot* CreateHandle(gcroot* a)
 	{
 		int handle = (int)(System.IntPtr)System.Runtime.InteropServices.GCHandle.Alloc(null);
 		*(int*)((nint)a + 0) = handle;
@@ -976,7 +976,7 @@ internal unsafe partial class Module1
 	/// again until CreateHandle runs, because a zero slot is not a valid handle.
 	/// </summary>
 	[System.Diagnostics.DebuggerStepThrough]
-	internal static void FreeHandle(h* a)
+	internal static void FreeHandle(gcroot* a)
 	{
 		System.Runtime.InteropServices.GCHandle gCHandle = (System.Runtime.InteropServices.GCHandle)(System.IntPtr)(*(int*)((nint)a + 0));
 		gCHandle.Free();
@@ -988,7 +988,7 @@ internal unsafe partial class Module1
 	/// becomes collectable.
 	/// </summary>
 	[System.Diagnostics.DebuggerStepThrough]
-	internal static h* SetHandleText(h* a, string t)
+	internal static gcroot* SetHandleText(gcroot* a, string t)
 	{
 		System.Runtime.InteropServices.GCHandle gCHandle = (System.Runtime.InteropServices.GCHandle)(System.IntPtr)(*(int*)((nint)a + 0));
 		gCHandle.Target = t;
@@ -999,7 +999,7 @@ internal unsafe partial class Module1
 	/// Returns the current target cast to string, which is null while no text has been set since
 	/// CreateHandle.
 	/// </summary>
-	internal static string GetHandleText(h* a)
+	internal static string GetHandleText(gcroot* a)
 	{
 		System.Runtime.InteropServices.GCHandle gCHandle = (System.Runtime.InteropServices.GCHandle)(System.IntPtr)(*(int*)((nint)a + 0));
 		return (string)gCHandle.Target;
@@ -1110,27 +1110,27 @@ internal unsafe partial class Module1
 	}
 
 	/// <summary>
-	/// Passes the address of mu to _atexit_m_appdomain; the address stays valid because static
+	/// Passes the address of AppDomainCleanup to _atexit_m_appdomain; the address stays valid because static
 	/// methods do not move.
 	/// </summary>
 	internal static void RegisterCleanup()
 	{
-		Module1._atexit_m_appdomain(&Module1.mu);
+		Module1._atexit_m_appdomain(&Module1.AppDomainCleanup);
 	}
 
 	/// <summary>
-	/// Calls mr only when ms reports false, then asks ms again, so the result reflects the state
+	/// Calls MakeReady only when IsReady reports false, then asks IsReady again, so the result reflects the state
 	/// after the attempt rather than before it.
 	/// </summary>
 	[System.Diagnostics.DebuggerStepThrough]
 	[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
 	internal static bool EnsureReady()
 	{
-		if (!Module1.ms())
+		if (!Module1.IsReady())
 		{
-			Module1.mr();
+			Module1.MakeReady();
 		}
-		return Module1.ms();
+		return Module1.IsReady();
 	}
 
 	/// <summary>
@@ -1235,7 +1235,7 @@ internal unsafe partial class Module1
 	/// </summary>
 	internal static sbyte* GetErrorMessage(std.logic_error* a)
 	{
-		std.an* message = (std.an*)((nint)a + 12);
+		std.basic_string* message = (std.basic_string*)((nint)a + 12);
 		return (sbyte*)(16 <= (uint)(*(int*)((nint)message + 24)) ? *(int*)((nint)message + 4) : ((nint)message + 4));
 	}
 
@@ -1341,11 +1341,11 @@ internal unsafe partial class Module1
 
 	/// <summary>
 	/// Starts from the empty inline state, capacity 15, length 0 and a terminator at offset 4, then
-	/// measures _Ptr up to its first zero byte and passes that byte count to qj. Example: "abc"
+	/// measures _Ptr up to its first zero byte and passes that byte count to StringAssign. Example: "abc"
 	/// gives end minus start = 3, and an empty C string gives 0. _Ptr must not be null because its
 	/// first byte is read.
 	/// </summary>
-	internal static std.an* ConstructString(std.an* a, sbyte* _Ptr)
+	internal static std.basic_string* ConstructString(std.basic_string* a, sbyte* _Ptr)
 	{
 		*(int*)((nint)a + 24) = 15;
 		*(int*)((nint)a + 20) = 0;
@@ -1360,21 +1360,21 @@ internal unsafe partial class Module1
 			while ((int)(*end) != 0);
 		}
 		uint size = (uint)((int)end - (int)_Ptr);
-		Module1.qj(a, _Ptr, size);
+		Module1.StringAssign(a, _Ptr, size);
 		return a;
 	}
 
 	/// <summary>
-	/// Starts empty the same way, then passes _Right to qj with offset 0 and uint.MaxValue as the
+	/// Starts empty the same way, then passes _Right to StringAssign with offset 0 and uint.MaxValue as the
 	/// count.
 	/// </summary>
 	[System.Runtime.CompilerServices.SpecialName]
-	internal static std.an* ConstructString(std.an* a, std.an* _Right)
+	internal static std.basic_string* ConstructString(std.basic_string* a, std.basic_string* _Right)
 	{
 		*(int*)((nint)a + 24) = 15;
 		*(int*)((nint)a + 20) = 0;
 		*(sbyte*)((nint)a + 4) = 0;
-		Module1.qj(a, _Right, 0u, uint.MaxValue);
+		Module1.StringAssign(a, _Right, 0u, uint.MaxValue);
 		return a;
 	}
 
@@ -1382,7 +1382,7 @@ internal unsafe partial class Module1
 	/// Frees the heap buffer only when capacity is 16 or more, then restores the empty inline
 	/// state, so calling it twice frees nothing the second time.
 	/// </summary>
-	internal static void ReleaseString(std.an* a)
+	internal static void ReleaseString(std.basic_string* a)
 	{
 		if (16u <= (uint)(*(int*)((nint)a + 24)))
 		{
@@ -1400,12 +1400,12 @@ internal unsafe partial class Module1
 	/// freed. _Newsize must be at most 15 so the terminator at offset 4 plus _Newsize stays inside
 	/// the 16-byte buffer; 5 keeps bytes 0 to 4 and puts the zero at index 5.
 	/// </summary>
-	internal static void TidyString(std.an* a, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool _Built, uint _Newsize)
+	internal static void TidyString(std.basic_string* a, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool _Built, uint _Newsize)
 	{
 		if (_Built && 16u <= (uint)(*(int*)((nint)a + 24)))
 		{
 			sbyte* heapBuffer;
-			std.an* localBuffer = (std.an*)((nint)a + 4);
+			std.basic_string* localBuffer = (std.basic_string*)((nint)a + 4);
 			heapBuffer = (sbyte*)(*(int*)((nint)localBuffer + 0));
 			if (0u < _Newsize)
 			{
@@ -1425,20 +1425,20 @@ internal unsafe partial class Module1
 	/// storage as in GetErrorMessage.
 	/// </summary>
 	[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-	internal static bool IsInsideString(std.an* a, sbyte* _Ptr)
+	internal static bool IsInsideString(std.basic_string* a, sbyte* _Ptr)
 	{
-		std.an* buffer;
+		std.basic_string* buffer;
 		sbyte* data;
 		sbyte* begin;
 		uint capacity = (uint)(*(int*)((nint)a + 24));
 		if (16u <= capacity)
 		{
-			buffer = (std.an*)((nint)a + 4);
+			buffer = (std.basic_string*)((nint)a + 4);
 			begin = (sbyte*)(*(int*)buffer);
 		}
 		else
 		{
-			buffer = (std.an*)((nint)a + 4);
+			buffer = (std.basic_string*)((nint)a + 4);
 			begin = (sbyte*)buffer;
 		}
 		if ((nuint)_Ptr >= (nuint)begin)
@@ -1461,7 +1461,7 @@ internal unsafe partial class Module1
 
 	internal static void* AllocateMemory(uint cb)
 	{
-		return Module1.@new(cb);
+		return Module1.OperatorNew(cb);
 	}
 
 	[System.Diagnostics.DebuggerStepThrough]
@@ -1485,7 +1485,7 @@ internal unsafe partial class Module1
 		return (delegate*<void*>)functionPointer.ToPointer();
 	}
 
-	internal static std.an* ConstructString(std.an* a)
+	internal static std.basic_string* ConstructString(std.basic_string* a)
 	{
 		*(int*)((nint)a + 24) = 15;
 		*(int*)((nint)a + 20) = 0;
@@ -2033,11 +2033,11 @@ internal unsafe partial class Module1
 
 	/// <summary>
 	/// Converts s to a zero-terminated ANSI copy in unmanaged memory, measures it up to the first
-	/// zero byte, hands start and byte count to qj, then frees the copy. Characters the ANSI code
+	/// zero byte, hands start and byte count to StringAssign, then frees the copy. Characters the ANSI code
 	/// page cannot represent are replaced during conversion, and an embedded zero character ends
 	/// the measured text early.
 	/// </summary>
-	internal static void String_to_string(string s, std.an* os)
+	internal static void String_to_string(string s, std.basic_string* os)
 	{
 		System.IntPtr ansiText = System.Runtime.InteropServices.Marshal.StringToHGlobalAnsi(s);
 		sbyte* start = (sbyte*)((void*)ansiText);
@@ -2051,7 +2051,7 @@ internal unsafe partial class Module1
 			while ((int)(*end) != 0);
 		}
 		uint size = (uint)((int)end - (int)start);
-		Module1.qj(os, start, size);
+		Module1.StringAssign(os, start, size);
 		nint buffer = new System.IntPtr((void*)start);
 		System.Runtime.InteropServices.Marshal.FreeHGlobal(buffer);
 	}

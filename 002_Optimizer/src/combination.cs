@@ -139,15 +139,15 @@ public class combination
 
 		  parameters = new string[5];
 
-		  this.optim_choice = (int*)Module1.rf((uint)(4 * N));
-		  this.wcs = (double*)Module1.rf((uint)(8 * N_def));
+		  this.optim_choice = (int*)Module1.OperatorNewArray((uint)(4 * N));
+		  this.wcs = (double*)Module1.OperatorNewArray((uint)(8 * N_def));
 	}
 
 	[System.Runtime.Serialization.OnDeserialized()]
 	private unsafe void reallocate(System.Runtime.Serialization.StreamingContext context)
 	{
-		  this.optim_choice = (int*)Module1.rf((uint)(4 * N_def));
-		  this.wcs = (double*)Module1.rf((uint)(8 * N_def));
+		  this.optim_choice = (int*)Module1.OperatorNewArray((uint)(4 * N_def));
+		  this.wcs = (double*)Module1.OperatorNewArray((uint)(8 * N_def));
 	}
 
 	/// <summary>
@@ -421,7 +421,7 @@ public class combination
 		this.d55 = optim_param == 0 ? new double[] { dm[4] } : Module1.candidates(this.d55_int[i], optim_param);
 		double[] a_diff = Module1.diff(a);
 		double nom_max;
-		std.an window_text;
+		std.basic_string window_text;
 		Module1.String_to_string(window, &window_text);
 		fixed (double* pa = a, pd = a_diff, pm = dm, p11 = this.d11, p22 = this.d22, p33 = this.d33, p44 = this.d44, p55 = this.d55)
 		fixed (int* pmodels = models)
@@ -500,20 +500,20 @@ public class combination
 		// tells whether all of them exist; later calls reuse them.
 		if (dmax_st1_n == null)
 		{
-			dmax_st1_n = (double*)Module1.rf(32);
-			dmax_st1b_n = (double*)Module1.rf(32);
-			dmax_st2_n = (double*)Module1.rf(40);
-			dmax_msk_n = (double*)Module1.rf(16);
-			dmax_mom_n = (double*)Module1.rf(16);
-			dmax_rs1_n = (double*)Module1.rf(32);
-			dmax_rs2_n = (double*)Module1.rf(32);
-			dmax_rg1_n = (double*)Module1.rf(32);
-			dmax_rg2_n = (double*)Module1.rf(32);
-			dmax_par_n = (double*)Module1.rf(32);
-			dmax_ms2_n = (double*)Module1.rf(24);
-			dmax_mo2_n = (double*)Module1.rf(24);
-			dmax_str_n = (double*)Module1.rf(40);
-			dmax_stl_n = (double*)Module1.rf(24);
+			dmax_st1_n = (double*)Module1.OperatorNewArray(32);
+			dmax_st1b_n = (double*)Module1.OperatorNewArray(32);
+			dmax_st2_n = (double*)Module1.OperatorNewArray(40);
+			dmax_msk_n = (double*)Module1.OperatorNewArray(16);
+			dmax_mom_n = (double*)Module1.OperatorNewArray(16);
+			dmax_rs1_n = (double*)Module1.OperatorNewArray(32);
+			dmax_rs2_n = (double*)Module1.OperatorNewArray(32);
+			dmax_rg1_n = (double*)Module1.OperatorNewArray(32);
+			dmax_rg2_n = (double*)Module1.OperatorNewArray(32);
+			dmax_par_n = (double*)Module1.OperatorNewArray(32);
+			dmax_ms2_n = (double*)Module1.OperatorNewArray(24);
+			dmax_mo2_n = (double*)Module1.OperatorNewArray(24);
+			dmax_str_n = (double*)Module1.OperatorNewArray(40);
+			dmax_stl_n = (double*)Module1.OperatorNewArray(24);
 		}
 		double[] st1;
 		double[] st1b;

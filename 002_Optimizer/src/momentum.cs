@@ -72,11 +72,11 @@ public class momentum {
 		// buffers. The guard keeps the multiplication from overflowing, so N = 100 gives 400,
 		// while a negative N (cast to a huge uint) or one above 1073741823 gives uint.MaxValue.
 		uint num = ((uint)N <= 1073741823u) ? (uint)(N * 4) : uint.MaxValue;
-		this.optim_choice = (int*)(void*)Module1.rf(num);
+		this.optim_choice = (int*)(void*)Module1.OperatorNewArray(num);
 		uint num2 = ((uint)N_def <= 536870911u) ? (uint)(N_def * 8) : uint.MaxValue;
-		this.mom_osc = (double*)(void*)Module1.rf(num2);
+		this.mom_osc = (double*)(void*)Module1.OperatorNewArray(num2);
 		uint num3 = ((uint)N_def <= 536870911u) ? (uint)(N_def * 8) : uint.MaxValue;
-		this.amed = (double*)(void*)Module1.rf(num3);
+		this.amed = (double*)(void*)Module1.OperatorNewArray(num3);
 	}
 
 	//---------------------------------------------------
@@ -265,7 +265,7 @@ public class momentum {
 	    this.d22 = optim_param == null ? new int[] { (int)Math.Round(dm[1]) } : Module1.candidates(this.d22_int[i], optim_param[1]);
 	    double[] a_diff = Module1.diff(a);
 	    double nom_max;
-	    std.an window_text;
+	    std.basic_string window_text;
 	    Module1.String_to_string(window, &window_text);
 	    fixed (double* pa = a, pd = a_diff, pm = dm)
 	    fixed (int* p11 = this.d11, p22 = this.d22)

@@ -81,10 +81,10 @@ public class rsi2
         this.parameters = new string[4];
 
         //other stuff
-        this.optim_choice = (int*) Module1.rf((uint)N*4);
+        this.optim_choice = (int*) Module1.OperatorNewArray((uint)N*4);
 
-        this.r = (double*) Module1.rf((uint)N_def*8);
-        this.amed = (double*) Module1.rf((uint)N_def*8);
+        this.r = (double*) Module1.OperatorNewArray((uint)N_def*8);
+        this.amed = (double*) Module1.OperatorNewArray((uint)N_def*8);
     }
 
     public void init(int N_def, int t0_def)
@@ -248,7 +248,7 @@ public class rsi2
         this.d44 = optim_param == null ? new double[] { dm[3] } : Module1.candidates(this.d44_int[i], optim_param[3]);
         double[] a_diff = Module1.diff(a);
         double nom_max;
-        std.an window_text;
+        std.basic_string window_text;
         Module1.String_to_string(window, &window_text);
         fixed (double* pa = a, pd = a_diff, pm = dm, p33 = this.d33, p44 = this.d44)
         fixed (int* p11 = this.d11, p22 = this.d22)

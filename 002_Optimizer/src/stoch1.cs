@@ -116,12 +116,12 @@ public class stoch1
         this.parameters = new string[4];
 
         //other stuff
-        this.optim_choice = (int*) Module1.rf((uint)N*4);
+        this.optim_choice = (int*) Module1.OperatorNewArray((uint)N*4);
 
         // N_def still equals the N argument here, so s1 and s2 have room for as many doubles as
         // optim_choice has ints.
-        this.s1 = (double*) Module1.rf((uint)N_def*8);
-        this.s2 = (double*) Module1.rf((uint)N_def*8);
+        this.s1 = (double*) Module1.OperatorNewArray((uint)N_def*8);
+        this.s2 = (double*) Module1.OperatorNewArray((uint)N_def*8);
     }
 
     /// <summary>
@@ -348,7 +348,7 @@ public class stoch1
         this.d44 = optim_param == null ? new double[] { dm[3] } : Module1.candidates(this.d44_int[i], optim_param[3]);
         double[] a_diff = Module1.diff(a);
         double nom_max;
-        std.an window_text;
+        std.basic_string window_text;
         Module1.String_to_string(window, &window_text);
         fixed (double* pa = a, pd = a_diff, pm = dm, p33 = this.d33, p44 = this.d44)
         fixed (int* p11 = this.d11, p22 = this.d22)

@@ -115,11 +115,11 @@ public class stoch1_inv
         this.parameters = new string[4];
 
         //other stuff
-        this.optim_choice = (int*)Module1.rf((uint)N * 4);
+        this.optim_choice = (int*)Module1.OperatorNewArray((uint)N * 4);
 
         // N_def still equals N here, so s1 and s2 match optim_choice in element count.
-        this.s1 = (double*)Module1.rf((uint)N_def * 8);
-        this.s2 = (double*)Module1.rf((uint)N_def * 8);
+        this.s1 = (double*)Module1.OperatorNewArray((uint)N_def * 8);
+        this.s2 = (double*)Module1.OperatorNewArray((uint)N_def * 8);
     }
 
     /// <summary>
@@ -345,7 +345,7 @@ public class stoch1_inv
         this.d44 = optim_param == null ? new double[] { dm[3] } : Module1.candidates(this.d44_int[i], optim_param[3]);
         double[] a_diff = Module1.diff(a);
         double nom_max;
-        std.an window_text;
+        std.basic_string window_text;
         Module1.String_to_string(window, &window_text);
         fixed (double* pa = a, pd = a_diff, pm = dm, p33 = this.d33, p44 = this.d44)
         fixed (int* p11 = this.d11, p22 = this.d22)

@@ -84,9 +84,9 @@ public class stoch2
         d44 = new double[1];
         d55 = new double[1];
         parameters = new string[5];
-        optim_choice = (int*)Module1.rf((uint)(N*4));
-        s1 = (double*)Module1.rf((uint)(N_def*8));
-        s2 = (double*)Module1.rf((uint)(N_def*8));
+        optim_choice = (int*)Module1.OperatorNewArray((uint)(N*4));
+        s1 = (double*)Module1.OperatorNewArray((uint)(N_def*8));
+        s2 = (double*)Module1.OperatorNewArray((uint)(N_def*8));
     }
 
     /// <summary>
@@ -261,7 +261,7 @@ public class stoch2
         this.d55 = optim_param == null ? new double[] { dm[4] } : Module1.candidates(this.d55_int[i], optim_param[4]);
         double[] a_diff = Module1.diff(a);
         double nom_max;
-        std.an window_text;
+        std.basic_string window_text;
         Module1.String_to_string(window, &window_text);
         fixed (double* pa = a, pd = a_diff, pm = dm, p33 = this.d33, p44 = this.d44, p55 = this.d55)
         fixed (int* p11 = this.d11, p22 = this.d22)

@@ -57,7 +57,7 @@ public class stochrsi
     [NonSerialized] private unsafe int* optim_choice;
     /// <summary>
     /// Item arrays begin empty. N and t0 are kept as the defaults that add_item uses. Sizes passed
-    /// to Module1.rf are counts times 4 or 8 bytes, e.g. N = 1000 gives 4000 and 8000.
+    /// to Module1.OperatorNewArray are counts times 4 or 8 bytes, e.g. N = 1000 gives 4000 and 8000.
     /// </summary>
     public unsafe stochrsi(int N, int M, int M2, int t0)
     {
@@ -84,9 +84,9 @@ public class stochrsi
         d44 = new double[1];
         d55 = new double[1];
         parameters = new string[5];
-        optim_choice = (int*)Module1.rf((uint)(N*4));
-        s1 = (double*)Module1.rf((uint)(N_def*8));
-        s2 = (double*)Module1.rf((uint)(N_def*8));
+        optim_choice = (int*)Module1.OperatorNewArray((uint)(N*4));
+        s1 = (double*)Module1.OperatorNewArray((uint)(N_def*8));
+        s2 = (double*)Module1.OperatorNewArray((uint)(N_def*8));
     }
 
     /// <summary>
@@ -262,7 +262,7 @@ public class stochrsi
         this.d55 = optim_param == null ? new double[] { dm[4] } : Module1.candidates(this.d55_int[i], optim_param[4]);
         double[] a_diff = Module1.diff(a);
         double nom_max;
-        std.an window_text;
+        std.basic_string window_text;
         Module1.String_to_string(window, &window_text);
         fixed (double* pa = a, pd = a_diff, pm = dm, p33 = this.d33, p44 = this.d44, p55 = this.d55)
         fixed (int* p11 = this.d11, p22 = this.d22)

@@ -50,7 +50,7 @@ public class stoploss
     [NonSerialized] private unsafe int* optim_choice;
     [NonSerialized] private unsafe double* amed;
     /// <summary>
-    /// Starts with zero items. The byte counts passed to Module1.rf are element counts times 4 for
+    /// Starts with zero items. The byte counts passed to Module1.OperatorNewArray are element counts times 4 for
     /// int or 8 for double: N = 500 gives 2000 and 4000 bytes.
     /// </summary>
     public unsafe stoploss(int N, int M, int M2, int t0)
@@ -72,10 +72,10 @@ public class stoploss
         d22 = new double[1];
         d33 = new double[1];
         parameters = new string[3];
-        optim_choice = (int*)Module1.rf((uint)(N*4));
-        min_limit = (double*)Module1.rf((uint)(N_def*8));
-        max_limit = (double*)Module1.rf((uint)(N_def*8));
-        amed = (double*)Module1.rf((uint)(N_def*8));
+        optim_choice = (int*)Module1.OperatorNewArray((uint)(N*4));
+        min_limit = (double*)Module1.OperatorNewArray((uint)(N_def*8));
+        max_limit = (double*)Module1.OperatorNewArray((uint)(N_def*8));
+        amed = (double*)Module1.OperatorNewArray((uint)(N_def*8));
     }
 
     /// <summary>
@@ -235,7 +235,7 @@ public class stoploss
         this.d33 = optim_param == null ? new double[] { dm[2] } : Module1.candidates(this.d33_int[i], optim_param[2]);
         double[] a_diff = Module1.diff(a);
         double nom_max;
-        std.an window_text;
+        std.basic_string window_text;
         Module1.String_to_string(window, &window_text);
         fixed (double* pa = a, pd = a_diff, pm = dm, p22 = this.d22, p33 = this.d33)
         fixed (int* p11 = this.d11)

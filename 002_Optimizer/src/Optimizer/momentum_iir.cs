@@ -102,9 +102,9 @@ namespace Optimizer
             // negative N (which turns into a huge uint), requests uint.MaxValue instead. The
             // limits are uint.MaxValue / 4 and uint.MaxValue / 8, so for N = 1000 this requests
             // 4000 bytes here and 8000 for each double buffer.
-            optim_choice = (int*)Module1.rf((uint)N <= 1073741823u ? (uint)(N * sizeof(int)) : uint.MaxValue);
-            mom_osc = (double*)Module1.rf((uint)N_def <= 536870911u ? (uint)(N_def * sizeof(double)) : uint.MaxValue);
-            amed = (double*)Module1.rf((uint)N_def <= 536870911u ? (uint)(N_def * sizeof(double)) : uint.MaxValue);
+            optim_choice = (int*)Module1.OperatorNewArray((uint)N <= 1073741823u ? (uint)(N * sizeof(int)) : uint.MaxValue);
+            mom_osc = (double*)Module1.OperatorNewArray((uint)N_def <= 536870911u ? (uint)(N_def * sizeof(double)) : uint.MaxValue);
+            amed = (double*)Module1.OperatorNewArray((uint)N_def <= 536870911u ? (uint)(N_def * sizeof(double)) : uint.MaxValue);
         }
         /// <summary>
         /// Must run before add_item, because add_item copies the defaults set here. Replacing N_def
@@ -283,7 +283,7 @@ namespace Optimizer
             this.d33 = optim_param == null ? new int[] { (int)Math.Round(dm[2]) } : Module1.candidates(this.d33_int[i], optim_param[2]);
             double[] a_diff = Module1.diff(a);
             double nom_max;
-            std.an window_text;
+            std.basic_string window_text;
             Module1.String_to_string(window, &window_text);
             fixed (double* pa = a, pd = a_diff, pm = dm, p22 = this.d22)
             fixed (int* p11 = this.d11, p33 = this.d33)

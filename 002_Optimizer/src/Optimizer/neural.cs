@@ -86,8 +86,8 @@ namespace Optimizer
             
             // Uses the same byte-count capping as the momentum class; N = 1000 requests 4000 bytes
             // for the choices and 8000 for p.
-            optim_choice = (int*)Module1.rf((uint)N <= 1073741823u ? (uint)(N * sizeof(int)) : uint.MaxValue);
-            p = (double*)Module1.rf((uint)N_def <= 536870911u ? (uint)(N_def * sizeof(double)) : uint.MaxValue);
+            optim_choice = (int*)Module1.OperatorNewArray((uint)N <= 1073741823u ? (uint)(N * sizeof(int)) : uint.MaxValue);
+            p = (double*)Module1.OperatorNewArray((uint)N_def <= 536870911u ? (uint)(N_def * sizeof(double)) : uint.MaxValue);
 
             this.standard_param = false;
         }
@@ -256,23 +256,23 @@ namespace Optimizer
             double[] dm = dmax[i];
             double[][][][] w = weight[i];
             int nets = Math.Min((int)dm[1], w.Length);
-            weight_native = (double****)Module1.rf((uint)(w.Length * sizeof(IntPtr)));
+            weight_native = (double****)Module1.OperatorNewArray((uint)(w.Length * sizeof(IntPtr)));
             for (k = 0; k < w.Length; k++)
             {
-                weight_native[k] = (double***)Module1.rf((uint)(numLayers * sizeof(IntPtr)));
+                weight_native[k] = (double***)Module1.OperatorNewArray((uint)(numLayers * sizeof(IntPtr)));
                 for (j = 1; j < numLayers; j++)
                 {
-                    weight_native[k][j] = (double**)Module1.rf((uint)(layerSize[j] * sizeof(IntPtr)));
+                    weight_native[k][j] = (double**)Module1.OperatorNewArray((uint)(layerSize[j] * sizeof(IntPtr)));
                     for (l = 0; l < layerSize[j]; l++)
                     {
-                        weight_native[k][j][l] = (double*)Module1.rf((uint)(w[k][j][l].Length * sizeof(double)));
+                        weight_native[k][j][l] = (double*)Module1.OperatorNewArray((uint)(w[k][j][l].Length * sizeof(double)));
                         Module1.arraycopy(w[k][j][l], weight_native[k][j][l], w[k][j][l].Length);
                     }
                 }
             }
             double[] a_diff = Module1.diff(a);
             double nom_max;
-            std.an window_text;
+            std.basic_string window_text;
             Module1.String_to_string(window, &window_text);
             fixed (double* pa = a, pd = a_diff)
             {

@@ -100,13 +100,13 @@ namespace Optimizer_serial_c
             // uint, would overflow the shift, so the size is clamped to `uint.MaxValue`. For
             // example, N = 1000 requests 4000 bytes.
             uint optim_size     = (uint)N <= 0x3FFFFFFFu ? (uint)(N << 2) : uint.MaxValue;
-            this.optim_choice   = (int*)Globals.rf(optim_size);
+            this.optim_choice   = (int*)Globals.OperatorNewArray(optim_size);
 
             uint amed1_size     = (uint)N_def <= 0x1FFFFFFFu ? (uint)(N_def << 3) : uint.MaxValue;
-            this.amed1          = (double*)Globals.rf(amed1_size);
+            this.amed1          = (double*)Globals.OperatorNewArray(amed1_size);
 
             uint amed2_size     = (uint)N_def <= 0x1FFFFFFFu ? (uint)(N_def << 3) : uint.MaxValue;
-            this.amed2          = (double*)Globals.rf(amed2_size);
+            this.amed2          = (double*)Globals.OperatorNewArray(amed2_size);
         }
 
 
@@ -306,7 +306,7 @@ namespace Optimizer_serial_c
             this.d22 = optim_param == null ? new int[] { (int)Math.Round(dm[1]) } : Module1.candidates(this.d22_int[i], optim_param[1]);
             double[] a_diff = Module1.diff(a);
             double nom_max;
-            std.an window_text;
+            std.basic_string window_text;
             Module1.String_to_string(window, &window_text);
             fixed (double* pa = a, pd = a_diff, pm = dm)
             fixed (int* p11 = this.d11, p22 = this.d22)

@@ -108,14 +108,14 @@ namespace Optimizer_serial_c
             // uint, would overflow `N << 2`, so the size is clamped to `uint.MaxValue`. For
             // example, N = 500 gives 2000 bytes.
             uint optim_size = (uint)N <= 0x3FFFFFFFu ? (uint)(N << 2) : uint.MaxValue;
-            this.optim_choice = (int*)Globals.rf(optim_size);
+            this.optim_choice = (int*)Globals.OperatorNewArray(optim_size);
 
             // Each double takes eight bytes, so the clamp limit is 0x1FFFFFFF.
             uint amed1_size = (uint)N_def <= 0x1FFFFFFFu ? (uint)(N_def << 3) : uint.MaxValue;
-            this.amed1 = (double*)Globals.rf(amed1_size);
+            this.amed1 = (double*)Globals.OperatorNewArray(amed1_size);
 
             uint amed2_size = (uint)N_def <= 0x1FFFFFFFu ? (uint)(N_def << 3) : uint.MaxValue;
-            this.amed2 = (double*)Globals.rf(amed2_size);
+            this.amed2 = (double*)Globals.OperatorNewArray(amed2_size);
         }
 
 
@@ -325,7 +325,7 @@ namespace Optimizer_serial_c
             this.d33 = optim_param == null ? new int[] { (int)Math.Round(dm[2]) } : Module1.candidates(this.d33_int[i], optim_param[2]);
             double[] a_diff = Module1.diff(a);
             double nom_max;
-            std.an window_text;
+            std.basic_string window_text;
             Module1.String_to_string(window, &window_text);
             fixed (double* pa = a, pd = a_diff, pm = dm, p11 = this.d11)
             fixed (int* p22 = this.d22, p33 = this.d33)
