@@ -6,287 +6,170 @@ namespace Optimizer
         {
             if (Module1.array_contains(models, 1))
             {
-                var d11a = Module1.st1_model.d11_int[Module1.M - 1][0];
-                st1_d111.Text = d11a.ToString();
-                var d11b = Module1.st1_model.d11_int[Module1.M - 1][1];
-                st1_d112.Text = d11b.ToString();
-                var d22a = Module1.st1_model.d22_int[Module1.M - 1][0];
-                st1_d221.Text = d22a.ToString();
-                var d22b = Module1.st1_model.d22_int[Module1.M - 1][1];
-                st1_d222.Text = d22b.ToString();
-                var d33a = Module1.st1_model.d33_int[Module1.M - 1][0];
-                st1_d331.Text = d33a.ToString();
-                var d33b = Module1.st1_model.d33_int[Module1.M - 1][1];
-                st1_d332.Text = d33b.ToString();
-                var d44a = Module1.st1_model.d44_int[Module1.M - 1][0];
-                st1_d441.Text = d44a.ToString();
-                var d44b = Module1.st1_model.d44_int[Module1.M - 1][1];
-                st1_d442.Text = d44b.ToString();
+                st1_d111.Text = Module1.st1_model.d11_int[Module1.M - 1][0].ToString();
+                st1_d112.Text = Module1.st1_model.d11_int[Module1.M - 1][1].ToString();
+                st1_d221.Text = Module1.st1_model.d22_int[Module1.M - 1][0].ToString();
+                st1_d222.Text = Module1.st1_model.d22_int[Module1.M - 1][1].ToString();
+                st1_d331.Text = Module1.st1_model.d33_int[Module1.M - 1][0].ToString();
+                st1_d332.Text = Module1.st1_model.d33_int[Module1.M - 1][1].ToString();
+                st1_d441.Text = Module1.st1_model.d44_int[Module1.M - 1][0].ToString();
+                st1_d442.Text = Module1.st1_model.d44_int[Module1.M - 1][1].ToString();
             }
             if (Module1.array_contains(models, 2))
             {
-                var d11a = Module1.st1b_model.d11_int[Module1.M - 1][0];
-                st1b_d111.Text = d11a.ToString();
-                var d11b = Module1.st1b_model.d11_int[Module1.M - 1][1];
-                st1b_d112.Text = d11b.ToString();
-                var d22a = Module1.st1b_model.d22_int[Module1.M - 1][0];
-                st1b_d221.Text = d22a.ToString();
-                var d22b = Module1.st1b_model.d22_int[Module1.M - 1][1];
-                st1b_d222.Text = d22b.ToString();
-                var d33a = Module1.st1b_model.d33_int[Module1.M - 1][0];
-                st1b_d331.Text = d33a.ToString();
-                var d33b = Module1.st1b_model.d33_int[Module1.M - 1][1];
-                st1b_d332.Text = d33b.ToString();
-                var d44a = Module1.st1b_model.d44_int[Module1.M - 1][0];
-                st1b_d441.Text = d44a.ToString();
-                var d44b = Module1.st1b_model.d44_int[Module1.M - 1][1];
-                st1b_d442.Text = d44b.ToString();
+                st1b_d111.Text = Module1.st1b_model.d11_int[Module1.M - 1][0].ToString();
+                st1b_d112.Text = Module1.st1b_model.d11_int[Module1.M - 1][1].ToString();
+                st1b_d221.Text = Module1.st1b_model.d22_int[Module1.M - 1][0].ToString();
+                st1b_d222.Text = Module1.st1b_model.d22_int[Module1.M - 1][1].ToString();
+                st1b_d331.Text = Module1.st1b_model.d33_int[Module1.M - 1][0].ToString();
+                st1b_d332.Text = Module1.st1b_model.d33_int[Module1.M - 1][1].ToString();
+                st1b_d441.Text = Module1.st1b_model.d44_int[Module1.M - 1][0].ToString();
+                st1b_d442.Text = Module1.st1b_model.d44_int[Module1.M - 1][1].ToString();
             }
             if (Module1.array_contains(models, 3))
             {
-                var d11a = Module1.st2_model.d11_int[Module1.M - 1][0];
-                st2_d111.Text = d11a.ToString();
-                var d11b = Module1.st2_model.d11_int[Module1.M - 1][1];
-                st2_d112.Text = d11b.ToString();
-                var d22a = Module1.st2_model.d22_int[Module1.M - 1][0];
-                st2_d221.Text = d22a.ToString();
-                var d22b = Module1.st2_model.d22_int[Module1.M - 1][1];
-                st2_d222.Text = d22b.ToString();
-                var d33a = Module1.st2_model.d33_int[Module1.M - 1][0];
-                st2_d331.Text = d33a.ToString();
-                var d33b = Module1.st2_model.d33_int[Module1.M - 1][1];
-                st2_d332.Text = d33b.ToString();
-                var d44a = Module1.st2_model.d44_int[Module1.M - 1][0];
-                st2_d441.Text = d44a.ToString();
-                var d44b = Module1.st2_model.d44_int[Module1.M - 1][1];
-                st2_d442.Text = d44b.ToString();
-                var d55a = Module1.st2_model.d55_int[Module1.M - 1][0];
-                st2_d551.Text = d55a.ToString();
-                var d55b = Module1.st2_model.d55_int[Module1.M - 1][1];
-                st2_d552.Text = d55b.ToString();
+                st2_d111.Text = Module1.st2_model.d11_int[Module1.M - 1][0].ToString();
+                st2_d112.Text = Module1.st2_model.d11_int[Module1.M - 1][1].ToString();
+                st2_d221.Text = Module1.st2_model.d22_int[Module1.M - 1][0].ToString();
+                st2_d222.Text = Module1.st2_model.d22_int[Module1.M - 1][1].ToString();
+                st2_d331.Text = Module1.st2_model.d33_int[Module1.M - 1][0].ToString();
+                st2_d332.Text = Module1.st2_model.d33_int[Module1.M - 1][1].ToString();
+                st2_d441.Text = Module1.st2_model.d44_int[Module1.M - 1][0].ToString();
+                st2_d442.Text = Module1.st2_model.d44_int[Module1.M - 1][1].ToString();
+                st2_d551.Text = Module1.st2_model.d55_int[Module1.M - 1][0].ToString();
+                st2_d552.Text = Module1.st2_model.d55_int[Module1.M - 1][1].ToString();
             }
             if (Module1.array_contains(models, 4))
             {
-                var d11a = Module1.msk_model.d11_int[Module1.M - 1][0];
-                msk_d111.Text = d11a.ToString();
-                var d11b = Module1.msk_model.d11_int[Module1.M - 1][1];
-                msk_d112.Text = d11b.ToString();
-                var d22a = Module1.msk_model.d22_int[Module1.M - 1][0];
-                msk_d221.Text = d22a.ToString();
-                var d22b = Module1.msk_model.d22_int[Module1.M - 1][1];
-                msk_d222.Text = d22b.ToString();
+                msk_d111.Text = Module1.msk_model.d11_int[Module1.M - 1][0].ToString();
+                msk_d112.Text = Module1.msk_model.d11_int[Module1.M - 1][1].ToString();
+                msk_d221.Text = Module1.msk_model.d22_int[Module1.M - 1][0].ToString();
+                msk_d222.Text = Module1.msk_model.d22_int[Module1.M - 1][1].ToString();
             }
             if (Module1.array_contains(models, 5))
             {
-                var d11a = Module1.mom_model.d11_int[Module1.M - 1][0];
-                mom_d111.Text = d11a.ToString();
-                var d11b = Module1.mom_model.d11_int[Module1.M - 1][1];
-                mom_d112.Text = d11b.ToString();
-                var d22a = Module1.mom_model.d22_int[Module1.M - 1][0];
-                mom_d221.Text = d22a.ToString();
-                var d22b = Module1.mom_model.d22_int[Module1.M - 1][1];
-                mom_d222.Text = d22b.ToString();
+                mom_d111.Text = Module1.mom_model.d11_int[Module1.M - 1][0].ToString();
+                mom_d112.Text = Module1.mom_model.d11_int[Module1.M - 1][1].ToString();
+                mom_d221.Text = Module1.mom_model.d22_int[Module1.M - 1][0].ToString();
+                mom_d222.Text = Module1.mom_model.d22_int[Module1.M - 1][1].ToString();
             }
             if (Module1.array_contains(models, 6))
             {
-                var d11a = Module1.rs1_model.d11_int[Module1.M - 1][0];
-                rs1_d111.Text = d11a.ToString();
-                var d11b = Module1.rs1_model.d11_int[Module1.M - 1][1];
-                rs1_d112.Text = d11b.ToString();
-                var d22a = Module1.rs1_model.d22_int[Module1.M - 1][0];
-                rs1_d221.Text = d22a.ToString();
-                var d22b = Module1.rs1_model.d22_int[Module1.M - 1][1];
-                rs1_d222.Text = d22b.ToString();
-                var d33a = Module1.rs1_model.d33_int[Module1.M - 1][0];
-                rs1_d331.Text = d33a.ToString();
-                var d33b = Module1.rs1_model.d33_int[Module1.M - 1][1];
-                rs1_d332.Text = d33b.ToString();
-                var d44a = Module1.rs1_model.d44_int[Module1.M - 1][0];
-                rs1_d441.Text = d44a.ToString();
-                var d44b = Module1.rs1_model.d44_int[Module1.M - 1][1];
-                rs1_d442.Text = d44b.ToString();
+                rs1_d111.Text = Module1.rs1_model.d11_int[Module1.M - 1][0].ToString();
+                rs1_d112.Text = Module1.rs1_model.d11_int[Module1.M - 1][1].ToString();
+                rs1_d221.Text = Module1.rs1_model.d22_int[Module1.M - 1][0].ToString();
+                rs1_d222.Text = Module1.rs1_model.d22_int[Module1.M - 1][1].ToString();
+                rs1_d331.Text = Module1.rs1_model.d33_int[Module1.M - 1][0].ToString();
+                rs1_d332.Text = Module1.rs1_model.d33_int[Module1.M - 1][1].ToString();
+                rs1_d441.Text = Module1.rs1_model.d44_int[Module1.M - 1][0].ToString();
+                rs1_d442.Text = Module1.rs1_model.d44_int[Module1.M - 1][1].ToString();
             }
             if (Module1.array_contains(models, 7))
             {
-                var d11a = Module1.rs2_model.d11_int[Module1.M - 1][0];
-                rs2_d111.Text = d11a.ToString();
-                var d11b = Module1.rs2_model.d11_int[Module1.M - 1][1];
-                rs2_d112.Text = d11b.ToString();
-                var d22a = Module1.rs2_model.d22_int[Module1.M - 1][0];
-                rs2_d221.Text = d22a.ToString();
-                var d22b = Module1.rs2_model.d22_int[Module1.M - 1][1];
-                rs2_d222.Text = d22b.ToString();
-                var d33a = Module1.rs2_model.d33_int[Module1.M - 1][0];
-                rs2_d331.Text = d33a.ToString();
-                var d33b = Module1.rs2_model.d33_int[Module1.M - 1][1];
-                rs2_d332.Text = d33b.ToString();
-                var d44a = Module1.rs2_model.d44_int[Module1.M - 1][0];
-                rs2_d441.Text = d44a.ToString();
-                var d44b = Module1.rs2_model.d44_int[Module1.M - 1][1];
-                rs2_d442.Text = d44b.ToString();
+                rs2_d111.Text = Module1.rs2_model.d11_int[Module1.M - 1][0].ToString();
+                rs2_d112.Text = Module1.rs2_model.d11_int[Module1.M - 1][1].ToString();
+                rs2_d221.Text = Module1.rs2_model.d22_int[Module1.M - 1][0].ToString();
+                rs2_d222.Text = Module1.rs2_model.d22_int[Module1.M - 1][1].ToString();
+                rs2_d331.Text = Module1.rs2_model.d33_int[Module1.M - 1][0].ToString();
+                rs2_d332.Text = Module1.rs2_model.d33_int[Module1.M - 1][1].ToString();
+                rs2_d441.Text = Module1.rs2_model.d44_int[Module1.M - 1][0].ToString();
+                rs2_d442.Text = Module1.rs2_model.d44_int[Module1.M - 1][1].ToString();
             }
             if (Module1.array_contains(models, 8))
             {
-                var d11a = Module1.rg1_model.d11_int[Module1.M - 1][0];
-                rg1_d111.Text = d11a.ToString();
-                var d11b = Module1.rg1_model.d11_int[Module1.M - 1][1];
-                rg1_d112.Text = d11b.ToString();
-                var d22a = Module1.rg1_model.d22_int[Module1.M - 1][0];
-                rg1_d221.Text = d22a.ToString();
-                var d22b = Module1.rg1_model.d22_int[Module1.M - 1][1];
-                rg1_d222.Text = d22b.ToString();
-                var d33a = Module1.rg1_model.d33_int[Module1.M - 1][0];
-                rg1_d331.Text = d33a.ToString();
-                var d33b = Module1.rg1_model.d33_int[Module1.M - 1][1];
-                rg1_d332.Text = d33b.ToString();
-                var d44a = Module1.rg1_model.d44_int[Module1.M - 1][0];
-                rg1_d441.Text = d44a.ToString();
-                var d44b = Module1.rg1_model.d44_int[Module1.M - 1][1];
-                rg1_d442.Text = d44b.ToString();
+                rg1_d111.Text = Module1.rg1_model.d11_int[Module1.M - 1][0].ToString();
+                rg1_d112.Text = Module1.rg1_model.d11_int[Module1.M - 1][1].ToString();
+                rg1_d221.Text = Module1.rg1_model.d22_int[Module1.M - 1][0].ToString();
+                rg1_d222.Text = Module1.rg1_model.d22_int[Module1.M - 1][1].ToString();
+                rg1_d331.Text = Module1.rg1_model.d33_int[Module1.M - 1][0].ToString();
+                rg1_d332.Text = Module1.rg1_model.d33_int[Module1.M - 1][1].ToString();
+                rg1_d441.Text = Module1.rg1_model.d44_int[Module1.M - 1][0].ToString();
+                rg1_d442.Text = Module1.rg1_model.d44_int[Module1.M - 1][1].ToString();
             }
             if (Module1.array_contains(models, 9))
             {
-                var d11a = Module1.rg2_model.d11_int[Module1.M - 1][0];
-                rg2_d111.Text = d11a.ToString();
-                var d11b = Module1.rg2_model.d11_int[Module1.M - 1][1];
-                rg2_d112.Text = d11b.ToString();
-                var d22a = Module1.rg2_model.d22_int[Module1.M - 1][0];
-                rg2_d221.Text = d22a.ToString();
-                var d22b = Module1.rg2_model.d22_int[Module1.M - 1][1];
-                rg2_d222.Text = d22b.ToString();
-                var d33a = Module1.rg2_model.d33_int[Module1.M - 1][0];
-                rg2_d331.Text = d33a.ToString();
-                var d33b = Module1.rg2_model.d33_int[Module1.M - 1][1];
-                rg2_d332.Text = d33b.ToString();
-                var d44a = Module1.rg2_model.d44_int[Module1.M - 1][0];
-                rg2_d441.Text = d44a.ToString();
-                var d44b = Module1.rg2_model.d44_int[Module1.M - 1][1];
-                rg2_d442.Text = d44b.ToString();
+                rg2_d111.Text = Module1.rg2_model.d11_int[Module1.M - 1][0].ToString();
+                rg2_d112.Text = Module1.rg2_model.d11_int[Module1.M - 1][1].ToString();
+                rg2_d221.Text = Module1.rg2_model.d22_int[Module1.M - 1][0].ToString();
+                rg2_d222.Text = Module1.rg2_model.d22_int[Module1.M - 1][1].ToString();
+                rg2_d331.Text = Module1.rg2_model.d33_int[Module1.M - 1][0].ToString();
+                rg2_d332.Text = Module1.rg2_model.d33_int[Module1.M - 1][1].ToString();
+                rg2_d441.Text = Module1.rg2_model.d44_int[Module1.M - 1][0].ToString();
+                rg2_d442.Text = Module1.rg2_model.d44_int[Module1.M - 1][1].ToString();
             }
             if (Module1.array_contains(models, 10))
             {
-                var d11a = Module1.par_model.d11_int[Module1.M - 1][0];
-                par_d111.Text = d11a.ToString();
-                var d11b = Module1.par_model.d11_int[Module1.M - 1][1];
-                par_d112.Text = d11b.ToString();
-                var d22a = Module1.par_model.d22_int[Module1.M - 1][0];
-                par_d221.Text = d22a.ToString();
-                var d22b = Module1.par_model.d22_int[Module1.M - 1][1];
-                par_d222.Text = d22b.ToString();
-                var d33a = Module1.par_model.d33_int[Module1.M - 1][0];
-                par_d331.Text = d33a.ToString();
-                var d33b = Module1.par_model.d33_int[Module1.M - 1][1];
-                par_d332.Text = d33b.ToString();
-                var d44a = Module1.par_model.d44_int[Module1.M - 1][0];
-                par_d441.Text = d44a.ToString();
-                var d44b = Module1.par_model.d44_int[Module1.M - 1][1];
-                par_d442.Text = d44b.ToString();
+                par_d111.Text = Module1.par_model.d11_int[Module1.M - 1][0].ToString();
+                par_d112.Text = Module1.par_model.d11_int[Module1.M - 1][1].ToString();
+                par_d221.Text = Module1.par_model.d22_int[Module1.M - 1][0].ToString();
+                par_d222.Text = Module1.par_model.d22_int[Module1.M - 1][1].ToString();
+                par_d331.Text = Module1.par_model.d33_int[Module1.M - 1][0].ToString();
+                par_d332.Text = Module1.par_model.d33_int[Module1.M - 1][1].ToString();
+                par_d441.Text = Module1.par_model.d44_int[Module1.M - 1][0].ToString();
+                par_d442.Text = Module1.par_model.d44_int[Module1.M - 1][1].ToString();
             }
             if (Module1.array_contains(models, 11))
             {
-                var d11a = Module1.ms2_model.d11_int[Module1.M - 1][0];
-                ms2_d111.Text = d11a.ToString();
-                var d11b = Module1.ms2_model.d11_int[Module1.M - 1][1];
-                ms2_d112.Text = d11b.ToString();
-                var d22a = Module1.ms2_model.d22_int[Module1.M - 1][0];
-                ms2_d221.Text = d22a.ToString();
-                var d22b = Module1.ms2_model.d22_int[Module1.M - 1][1];
-                ms2_d222.Text = d22b.ToString();
-                var d33a = Module1.ms2_model.d33_int[Module1.M - 1][0];
-                ms2_d331.Text = d33a.ToString();
-                var d33b = Module1.ms2_model.d33_int[Module1.M - 1][1];
-                ms2_d332.Text = d33b.ToString();
+                ms2_d111.Text = Module1.ms2_model.d11_int[Module1.M - 1][0].ToString();
+                ms2_d112.Text = Module1.ms2_model.d11_int[Module1.M - 1][1].ToString();
+                ms2_d221.Text = Module1.ms2_model.d22_int[Module1.M - 1][0].ToString();
+                ms2_d222.Text = Module1.ms2_model.d22_int[Module1.M - 1][1].ToString();
+                ms2_d331.Text = Module1.ms2_model.d33_int[Module1.M - 1][0].ToString();
+                ms2_d332.Text = Module1.ms2_model.d33_int[Module1.M - 1][1].ToString();
             }
             if (Module1.array_contains(models, 12))
             {
-                var d11a = Module1.mo2_model.d11_int[Module1.M - 1][0];
-                mo2_d111.Text = d11a.ToString();
-                var d11b = Module1.mo2_model.d11_int[Module1.M - 1][1];
-                mo2_d112.Text = d11b.ToString();
-                var d22a = Module1.mo2_model.d22_int[Module1.M - 1][0];
-                mo2_d221.Text = d22a.ToString();
-                var d22b = Module1.mo2_model.d22_int[Module1.M - 1][1];
-                mo2_d222.Text = d22b.ToString();
-                var d33a = Module1.mo2_model.d33_int[Module1.M - 1][0];
-                mo2_d331.Text = d33a.ToString();
-                var d33b = Module1.mo2_model.d33_int[Module1.M - 1][1];
-                mo2_d332.Text = d33b.ToString();
+                mo2_d111.Text = Module1.mo2_model.d11_int[Module1.M - 1][0].ToString();
+                mo2_d112.Text = Module1.mo2_model.d11_int[Module1.M - 1][1].ToString();
+                mo2_d221.Text = Module1.mo2_model.d22_int[Module1.M - 1][0].ToString();
+                mo2_d222.Text = Module1.mo2_model.d22_int[Module1.M - 1][1].ToString();
+                mo2_d331.Text = Module1.mo2_model.d33_int[Module1.M - 1][0].ToString();
+                mo2_d332.Text = Module1.mo2_model.d33_int[Module1.M - 1][1].ToString();
             }
             if (Module1.array_contains(models, 13))
             {
-                var d11a = Module1.str_model.d11_int[Module1.M - 1][0];
-                str_d111.Text = d11a.ToString();
-                var d11b = Module1.str_model.d11_int[Module1.M - 1][1];
-                str_d112.Text = d11b.ToString();
-                var d22a = Module1.str_model.d22_int[Module1.M - 1][0];
-                str_d221.Text = d22a.ToString();
-                var d22b = Module1.str_model.d22_int[Module1.M - 1][1];
-                str_d222.Text = d22b.ToString();
-                var d33a = Module1.str_model.d33_int[Module1.M - 1][0];
-                str_d331.Text = d33a.ToString();
-                var d33b = Module1.str_model.d33_int[Module1.M - 1][1];
-                str_d332.Text = d33b.ToString();
-                var d44a = Module1.str_model.d44_int[Module1.M - 1][0];
-                str_d441.Text = d44a.ToString();
-                var d44b = Module1.str_model.d44_int[Module1.M - 1][1];
-                str_d442.Text = d44b.ToString();
-                var d55a = Module1.str_model.d55_int[Module1.M - 1][0];
-                str_d551.Text = d55a.ToString();
-                var d55b = Module1.str_model.d55_int[Module1.M - 1][1];
-                str_d552.Text = d55b.ToString();
+                str_d111.Text = Module1.str_model.d11_int[Module1.M - 1][0].ToString();
+                str_d112.Text = Module1.str_model.d11_int[Module1.M - 1][1].ToString();
+                str_d221.Text = Module1.str_model.d22_int[Module1.M - 1][0].ToString();
+                str_d222.Text = Module1.str_model.d22_int[Module1.M - 1][1].ToString();
+                str_d331.Text = Module1.str_model.d33_int[Module1.M - 1][0].ToString();
+                str_d332.Text = Module1.str_model.d33_int[Module1.M - 1][1].ToString();
+                str_d441.Text = Module1.str_model.d44_int[Module1.M - 1][0].ToString();
+                str_d442.Text = Module1.str_model.d44_int[Module1.M - 1][1].ToString();
+                str_d551.Text = Module1.str_model.d55_int[Module1.M - 1][0].ToString();
+                str_d552.Text = Module1.str_model.d55_int[Module1.M - 1][1].ToString();
             }
             if (Module1.array_contains(models, 14))
             {
-                var d11a = Module1.stl_model.d11_int[Module1.M - 1][0];
-                stl_d111.Text = d11a.ToString();
-                var d11b = Module1.stl_model.d11_int[Module1.M - 1][1];
-                stl_d112.Text = d11b.ToString();
-                var d22a = Module1.stl_model.d22_int[Module1.M - 1][0];
-                stl_d221.Text = d22a.ToString();
-                var d22b = Module1.stl_model.d22_int[Module1.M - 1][1];
-                stl_d222.Text = d22b.ToString();
-                var d33a = Module1.stl_model.d33_int[Module1.M - 1][0];
-                stl_d331.Text = d33a.ToString();
-                var d33b = Module1.stl_model.d33_int[Module1.M - 1][1];
-                stl_d332.Text = d33b.ToString();
+                stl_d111.Text = Module1.stl_model.d11_int[Module1.M - 1][0].ToString();
+                stl_d112.Text = Module1.stl_model.d11_int[Module1.M - 1][1].ToString();
+                stl_d221.Text = Module1.stl_model.d22_int[Module1.M - 1][0].ToString();
+                stl_d222.Text = Module1.stl_model.d22_int[Module1.M - 1][1].ToString();
+                stl_d331.Text = Module1.stl_model.d33_int[Module1.M - 1][0].ToString();
+                stl_d332.Text = Module1.stl_model.d33_int[Module1.M - 1][1].ToString();
                 lock_checkBox.Checked = Module1.stl_model.lock_limit;
             }
             if (model_0 == 0)
             {
-                var dmax = Module1.ann_model.get_dmax(Module1.M - 1, 0);
-                ann_d111.Text = dmax.ToString();
-                var dmax2 = Module1.ann_model.get_dmax(Module1.M - 1, 1);
-                ann_d221.Text = dmax2.ToString();
-                var dmax3 = Module1.ann_model.get_dmax(Module1.M - 1, 2);
-                ann_d331.Text = dmax3.ToString();
-                var dmax4 = Module1.ann_model.get_dmax(Module1.M - 1, 3);
-                ann_d441.Text = dmax4.ToString();
-                var dmax5 = Module1.ann_model.get_dmax(Module1.M - 1, 4);
-                ann_d551.Text = dmax5.ToString();
+                ann_d111.Text = Module1.ann_model.get_dmax(Module1.M - 1, 0).ToString();
+                ann_d221.Text = Module1.ann_model.get_dmax(Module1.M - 1, 1).ToString();
+                ann_d331.Text = Module1.ann_model.get_dmax(Module1.M - 1, 2).ToString();
+                ann_d441.Text = Module1.ann_model.get_dmax(Module1.M - 1, 3).ToString();
+                ann_d551.Text = Module1.ann_model.get_dmax(Module1.M - 1, 4).ToString();
                 standard_checkBox.Checked = Module1.ann_model.standard_param;
             }
             else
             {
-                var d11a = Module1.comb_model.d11_int[Module1.M - 1][0];
-                combination_d111.Text = d11a.ToString();
-                var d11b = Module1.comb_model.d11_int[Module1.M - 1][1];
-                combination_d112.Text = d11b.ToString();
-                var d22a = Module1.comb_model.d22_int[Module1.M - 1][0];
-                combination_d221.Text = d22a.ToString();
-                var d22b = Module1.comb_model.d22_int[Module1.M - 1][1];
-                combination_d222.Text = d22b.ToString();
-                var d33a = Module1.comb_model.d33_int[Module1.M - 1][0];
-                combination_d331.Text = d33a.ToString();
-                var d33b = Module1.comb_model.d33_int[Module1.M - 1][1];
-                combination_d332.Text = d33b.ToString();
-                var d44a = Module1.comb_model.d44_int[Module1.M - 1][0];
-                combination_d441.Text = d44a.ToString();
-                var d44b = Module1.comb_model.d44_int[Module1.M - 1][1];
-                combination_d442.Text = d44b.ToString();
-                var d55a = Module1.comb_model.d55_int[Module1.M - 1][0];
-                combination_d551.Text = d55a.ToString();
-                var d55b = Module1.comb_model.d55_int[Module1.M - 1][1];
-                combination_d552.Text = d55b.ToString();
+                combination_d111.Text = Module1.comb_model.d11_int[Module1.M - 1][0].ToString();
+                combination_d112.Text = Module1.comb_model.d11_int[Module1.M - 1][1].ToString();
+                combination_d221.Text = Module1.comb_model.d22_int[Module1.M - 1][0].ToString();
+                combination_d222.Text = Module1.comb_model.d22_int[Module1.M - 1][1].ToString();
+                combination_d331.Text = Module1.comb_model.d33_int[Module1.M - 1][0].ToString();
+                combination_d332.Text = Module1.comb_model.d33_int[Module1.M - 1][1].ToString();
+                combination_d441.Text = Module1.comb_model.d44_int[Module1.M - 1][0].ToString();
+                combination_d442.Text = Module1.comb_model.d44_int[Module1.M - 1][1].ToString();
+                combination_d551.Text = Module1.comb_model.d55_int[Module1.M - 1][0].ToString();
+                combination_d552.Text = Module1.comb_model.d55_int[Module1.M - 1][1].ToString();
             }
             model1_optim1_box.Visible = true;
             model1_optim2_box.Visible = true;
