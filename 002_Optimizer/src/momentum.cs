@@ -71,12 +71,9 @@ public class momentum {
 		// Byte counts are four per int for optim_choice and eight per double for the other two
 		// buffers. The guard keeps the multiplication from overflowing, so N = 100 gives 400,
 		// while a negative N (cast to a huge uint) or one above 1073741823 gives uint.MaxValue.
-		uint num = ((uint)N <= 1073741823u) ? (uint)(N * 4) : uint.MaxValue;
-		this.optim_choice = (int*)(void*)Module1.OperatorNewArray(num);
-		uint num2 = ((uint)N_def <= 536870911u) ? (uint)(N_def * 8) : uint.MaxValue;
-		this.mom_osc = (double*)(void*)Module1.OperatorNewArray(num2);
-		uint num3 = ((uint)N_def <= 536870911u) ? (uint)(N_def * 8) : uint.MaxValue;
-		this.amed = (double*)(void*)Module1.OperatorNewArray(num3);
+		this.optim_choice = (int*)Module1.OperatorNewArray(((uint)N <= 1073741823u) ? (uint)(N * 4) : uint.MaxValue);
+		this.mom_osc = (double*)Module1.OperatorNewArray(((uint)N_def <= 536870911u) ? (uint)(N_def * 8) : uint.MaxValue);
+		this.amed = (double*)Module1.OperatorNewArray(((uint)N_def <= 536870911u) ? (uint)(N_def * 8) : uint.MaxValue);
 	}
 
 	//---------------------------------------------------
@@ -103,45 +100,37 @@ public class momentum {
 
 	public void remove_item(int index) {
 		// item per index entferenen	
-		int length;
 		int[][] newArray10 = new int[d11_int.Length-1][];
 		Array.Copy(d11_int, 0, newArray10, 0, index);
-		// length is -1 - index, so the second copy moves the Length - 1 - index elements that
-		// follow index. For Length 4 and index 1, one element stays in front and two shift down,
-		// which leaves three.
-		length = -1 - index;
-		Array.Copy(d11_int, index + 1, newArray10, index, d11_int.Length + length);
+		// The second copy moves the Length - 1 - index elements that follow index. For Length 4
+		// and index 1, one element stays in front and two shift down, which leaves three.
+		Array.Copy(d11_int, index + 1, newArray10, index, d11_int.Length - 1 - index);
 		d11_int = newArray10;
 		
 		int[][] newArray11 = new int[d22_int.Length-1][];
 		Array.Copy(d22_int, 0, newArray11, 0, index);
-		length = -1 - index;
-		Array.Copy(d22_int, index + 1, newArray11, index, d22_int.Length + length);
+		Array.Copy(d22_int, index + 1, newArray11, index, d22_int.Length - 1 - index);
 		d22_int = newArray11;
 
 		double[][] newArray2 = new double[dmax.Length - 1][];
 		Array.Copy(dmax, 0, newArray2, 0, index);
-		length = -1 - index;
-		Array.Copy(dmax, index + 1, newArray2, index, dmax.Length + length);
+		Array.Copy(dmax, index + 1, newArray2, index, dmax.Length - 1 - index);
 		dmax = newArray2;
 		
 		
 		int[] newArray4 = new int[N.Length - 1];
 		Array.Copy(N, 0, newArray4, 0, index);
-		length = -1 - index;
-		Array.Copy(N, index + 1, newArray4, index, N.Length + length);
+		Array.Copy(N, index + 1, newArray4, index, N.Length - 1 - index);
 		N = newArray4;
 
 		int[] newArray3 = new int[t0.Length - 1];
 		Array.Copy( t0, 0, newArray3, 0, index);
-		length = -1 - index;
-		Array.Copy( t0, index + 1, newArray3, index, t0.Length + length);
+		Array.Copy( t0, index + 1, newArray3, index, t0.Length - 1 - index);
 		t0 = newArray3;
 		
 		int[] newArray5 = new int[delay.Length - 1];
 		Array.Copy(delay, 0, newArray5, 0, index);
-		length = -1 - index;
-		Array.Copy(delay, index + 1, newArray5, index, delay.Length + length);
+		Array.Copy(delay, index + 1, newArray5, index, delay.Length - 1 - index);
 		delay = newArray5;
 	} // function remove_item
 
@@ -204,21 +193,20 @@ public class momentum {
 		// Returns N_show - t0 + 2 values, starting at buffer index t0 - 2 for the current item's
 		// t0. With t0 = 5 and N_show = 10 these are indices 3 to 9, seven values. A non-positive
 		// count returns an empty array.
-		int* ptr = optim_choice;
 		int i = t0[M - 1];
-		int num = N_show - i + 2;
-		int[] array = new int[num];
-		int num2 = 0;
-		if (0 < num)
+		int count = N_show - i + 2;
+		int[] array = new int[count];
+		int k = 0;
+		if (0 < count)
 		{
-			int* ptr2 = ptr + (i - 2);
+			int* source = optim_choice + (i - 2);
 			do
 			{
-				array[num2] = *ptr2;
-				num2++;
-				ptr2++;
+				array[k] = *source;
+				k++;
+				source++;
 			}
-			while (num2 < num);
+			while (k < count);
 		}
 		return array;
 	}
@@ -227,13 +215,13 @@ public class momentum {
 	public unsafe double[] get_mom_osc(int N_show)
 	{
 		int srcStart = t0[M - 1];
-		int num = N_show - srcStart + 2;
+		int count = N_show - srcStart + 2;
 		// N_show values are passed through Module1.arraycopy into a managed array, and then the
 		// same t0 - 2 window as in get_optim_choice is cut from it.
-		double[] disposableValues = new double[N_show];
-		Module1.arraycopy(this.mom_osc, disposableValues, N_show);
-		double[] array = new double[num];
-		Array.Copy(disposableValues, srcStart - 2, array, 0, num);
+		double[] wholeValues = new double[N_show];
+		Module1.arraycopy(this.mom_osc, wholeValues, N_show);
+		double[] array = new double[count];
+		Array.Copy(wholeValues, srcStart - 2, array, 0, count);
 		return array;
 	}
 
@@ -241,11 +229,11 @@ public class momentum {
 	public unsafe double[] get_amed(int N_show)
 	{
 		int srcStart = t0[M - 1];
-		int num = N_show - srcStart + 2;
-		double[] disposableValues = new double[N_show];
-		Module1.arraycopy(this.amed, disposableValues, N_show);
-		double[] array = new double[num];
-		Array.Copy(disposableValues, srcStart - 2, array, 0, num);
+		int count = N_show - srcStart + 2;
+		double[] wholeValues = new double[N_show];
+		Module1.arraycopy(this.amed, wholeValues, N_show);
+		double[] array = new double[count];
+		Array.Copy(wholeValues, srcStart - 2, array, 0, count);
 		return array;
 	}
 

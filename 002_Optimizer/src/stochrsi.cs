@@ -209,10 +209,10 @@ public class stochrsi
     /// </summary>
     public unsafe int[] get_optim_choice(int N_show)
     {
-        int num = t0[M - 1];
-        int count = N_show - num + 2;
+        int start = t0[M - 1];
+        int count = N_show - start + 2;
         int[] array = new int[count];
-        int* source = optim_choice + (num - 2);
+        int* source = optim_choice + (start - 2);
         for (int i = 0; i < count; i++)
         {
             array[i] = source[i];
