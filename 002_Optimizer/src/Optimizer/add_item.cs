@@ -65,56 +65,56 @@ namespace Optimizer
         /// Each raise method checks for subscribers first, because invoking an event with no
         /// handlers would throw a NullReferenceException.
         /// </summary>
-        protected void raise_handelsen_ok(object value0, EventArgs value1)
+        protected void raise_handelsen_ok(object sender, EventArgs e)
         {
             if ((handelsen_ok != null))
             {
-                handelsen_ok(value0, value1);
+                handelsen_ok(sender, e);
             }
         }
 
         public event delegaten handelsen_cancel;
-        protected void raise_handelsen_cancel(object value0, EventArgs value1)
+        protected void raise_handelsen_cancel(object sender, EventArgs e)
         {
             if ((handelsen_cancel != null))
             {
-                handelsen_cancel(value0, value1);
+                handelsen_cancel(sender, e);
             }
         }
 
         public event delegaten handelsen_choose_company_selection_change_comitted;
-        protected void raise_handelsen_choose_company_selection_change_comitted(object value0, EventArgs value1)
+        protected void raise_handelsen_choose_company_selection_change_comitted(object sender, EventArgs e)
         {
             if ((handelsen_choose_company_selection_change_comitted != null))
             {
-                handelsen_choose_company_selection_change_comitted(value0, value1);
+                handelsen_choose_company_selection_change_comitted(sender, e);
             }
         }
 
         public event delegaten handelsen_subcategory_selection_change_comitted;
-        protected void raise_handelsen_subcategory_selection_change_comitted(object value0, EventArgs value1)
+        protected void raise_handelsen_subcategory_selection_change_comitted(object sender, EventArgs e)
         {
             if ((handelsen_subcategory_selection_change_comitted != null))
             {
-                handelsen_subcategory_selection_change_comitted(value0, value1);
+                handelsen_subcategory_selection_change_comitted(sender, e);
             }
         }
 
         public event delegaten handelsen_update_items;
-        protected void raise_handelsen_update_items(object value0, EventArgs value1)
+        protected void raise_handelsen_update_items(object sender, EventArgs e)
         {
             if ((handelsen_update_items != null))
             {
-                handelsen_update_items(value0, value1);
+                handelsen_update_items(sender, e);
             }
         }
 
         public event delegaten handelsen_update_countries;
-        protected void raise_handelsen_update_countries(object value0, EventArgs value1)
+        protected void raise_handelsen_update_countries(object sender, EventArgs e)
         {
             if ((handelsen_update_countries != null))
             {
-                handelsen_update_countries(value0, value1);
+                handelsen_update_countries(sender, e);
             }
         }
 

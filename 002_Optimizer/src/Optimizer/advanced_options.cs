@@ -200,12 +200,11 @@ namespace Optimizer
         /// and the call cannot turn the call into a null invocation. With no subscribers, nothing
         /// happens.
         /// </summary>
-        protected void raise_handelsen_ok(object value0, System.EventArgs value1)
+        protected void raise_handelsen_ok(object sender, System.EventArgs e)
         {
-            delegaten temporaryEventHandler0;
-            temporaryEventHandler0 = this.handelsen_okEvent;
-            if ((temporaryEventHandler0 != null)) {
-                temporaryEventHandler0(value0, value1);
+            delegaten handler = this.handelsen_okEvent;
+            if (handler != null) {
+                handler(sender, e);
             }
         }
         
@@ -218,12 +217,11 @@ namespace Optimizer
             }
         }
         
-        protected void raise_handelsen_cancel(object value0, System.EventArgs value1)
+        protected void raise_handelsen_cancel(object sender, System.EventArgs e)
         {
-            delegaten temporaryEventHandler1;
-            temporaryEventHandler1 = this.handelsen_cancelEvent;
-            if ((temporaryEventHandler1 != null)) {
-                temporaryEventHandler1(value0, value1);
+            delegaten handler = this.handelsen_cancelEvent;
+            if (handler != null) {
+                handler(sender, e);
             }
         }
         
@@ -240,12 +238,11 @@ namespace Optimizer
             }
         }
         
-        protected void raise_handelsen_reality(object value0, System.EventArgs value1)
+        protected void raise_handelsen_reality(object sender, System.EventArgs e)
         {
-            delegaten temporaryEventHandler2;
-            temporaryEventHandler2 = this.handelsen_realityEvent;
-            if ((temporaryEventHandler2 != null)) {
-                temporaryEventHandler2(value0, value1);
+            delegaten handler = this.handelsen_realityEvent;
+            if (handler != null) {
+                handler(sender, e);
             }
         }
         
@@ -258,12 +255,11 @@ namespace Optimizer
             }
         }
         
-        protected void raise_handelsen_reset(object value0, System.EventArgs value1)
+        protected void raise_handelsen_reset(object sender, System.EventArgs e)
         {
-            delegaten temporaryEventHandler3;
-            temporaryEventHandler3 = this.handelsen_resetEvent;
-            if ((temporaryEventHandler3 != null)) {
-                temporaryEventHandler3(value0, value1);
+            delegaten handler = this.handelsen_resetEvent;
+            if (handler != null) {
+                handler(sender, e);
             }
         }
         
@@ -276,12 +272,11 @@ namespace Optimizer
             }
         }
         
-        protected void raise_handelsen_import(object value0, System.EventArgs value1)
+        protected void raise_handelsen_import(object sender, System.EventArgs e)
         {
-            delegaten temporaryEventHandler4;
-            temporaryEventHandler4 = this.handelsen_importEvent;
-            if ((temporaryEventHandler4 != null)) {
-                temporaryEventHandler4(value0, value1);
+            delegaten handler = this.handelsen_importEvent;
+            if (handler != null) {
+                handler(sender, e);
             }
         }
         
@@ -294,12 +289,11 @@ namespace Optimizer
             }
         }
         
-        protected void raise_handelsen_export(object value0, System.EventArgs value1)
+        protected void raise_handelsen_export(object sender, System.EventArgs e)
         {
-            delegaten temporaryEventHandler5;
-            temporaryEventHandler5 = this.handelsen_exportEvent;
-            if ((temporaryEventHandler5 != null)) {
-                temporaryEventHandler5(value0, value1);
+            delegaten handler = this.handelsen_exportEvent;
+            if (handler != null) {
+                handler(sender, e);
             }
         }
         
@@ -312,12 +306,11 @@ namespace Optimizer
             }
         }
         
-        protected void raise_handelsen_import_portfolio(object value0, System.EventArgs value1)
+        protected void raise_handelsen_import_portfolio(object sender, System.EventArgs e)
         {
-            delegaten temporaryEventHandler6;
-            temporaryEventHandler6 = this.handelsen_import_portfolioEvent;
-            if ((temporaryEventHandler6 != null)) {
-                temporaryEventHandler6(value0, value1);
+            delegaten handler = this.handelsen_import_portfolioEvent;
+            if (handler != null) {
+                handler(sender, e);
             }
         }
         
@@ -330,12 +323,11 @@ namespace Optimizer
             }
         }
         
-        protected void raise_handelsen_export_portfolio(object value0, System.EventArgs value1)
+        protected void raise_handelsen_export_portfolio(object sender, System.EventArgs e)
         {
-            delegaten temporaryEventHandler7;
-            temporaryEventHandler7 = this.handelsen_export_portfolioEvent;
-            if ((temporaryEventHandler7 != null)) {
-                temporaryEventHandler7(value0, value1);
+            delegaten handler = this.handelsen_export_portfolioEvent;
+            if (handler != null) {
+                handler(sender, e);
             }
         }
         
@@ -352,12 +344,11 @@ namespace Optimizer
             }
         }
         
-        protected void raise_handelsen_splitt(object value0, System.EventArgs value1)
+        protected void raise_handelsen_splitt(object sender, System.EventArgs e)
         {
-            delegaten temporaryEventHandler8;
-            temporaryEventHandler8 = this.handelsen_spllittEvent;
-            if ((temporaryEventHandler8 != null)) {
-                temporaryEventHandler8(value0, value1);
+            delegaten handler = this.handelsen_spllittEvent;
+            if (handler != null) {
+                handler(sender, e);
             }
         }
         

@@ -29,10 +29,10 @@ namespace Optimizer
 
 		public event download_info.delegaten handelsen_cancel;
 
-		protected void raise_handelsen_cancel(object value0, EventArgs value1)
+		protected void raise_handelsen_cancel(object sender, EventArgs e)
 		{
 			if (handelsen_cancel != null)
-				handelsen_cancel(value0, value1);
+				handelsen_cancel(sender, e);
 		}
 
 

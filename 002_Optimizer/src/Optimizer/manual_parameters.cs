@@ -49,18 +49,18 @@ namespace Optimizer
 		/// Raises handelsen_ok only when something is subscribed; with no handler, pressing OK has
 		/// no effect.
 		/// </summary>
-		protected void raise_handelsen_ok(object value0, EventArgs value1)
+		protected void raise_handelsen_ok(object sender, EventArgs e)
 		{
 			if (handelsen_ok != null)
-				handelsen_ok(value0, value1);
+				handelsen_ok(sender, e);
 		}
 
 		public event manual_parameters.delegaten handelsen_cancel;
 
-		protected void raise_handelsen_cancel(object value0, EventArgs value1)
+		protected void raise_handelsen_cancel(object sender, EventArgs e)
 		{
 			if (handelsen_cancel != null)
-				handelsen_cancel(value0, value1);
+				handelsen_cancel(sender, e);
 		}
 
 

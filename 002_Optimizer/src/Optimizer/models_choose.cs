@@ -24,19 +24,19 @@ namespace Optimizer
 		public event delegaten handelsen_ok;
 		public event delegaten handelsen_cancel;
 		// -----------------------------------------------------------------
-		protected void raise_handelsen_ok(object value0, EventArgs value1)
+		protected void raise_handelsen_ok(object sender, EventArgs e)
 		{
 			// The event is copied to a local first so that a handler unsubscribing between the
 			// null check and the call cannot lead to invoking null.
 			delegaten tempdelegate_ok = handelsen_ok;
-			if ((tempdelegate_ok != null)) tempdelegate_ok(value0, value1); // ein Delegate kann auch null sein
+			if ((tempdelegate_ok != null)) tempdelegate_ok(sender, e); // ein Delegate kann auch null sein
 		}
 
 		// beendet den Fensteraufruf
-		protected void raise_handelsen_cancel(object value0, EventArgs value1)
+		protected void raise_handelsen_cancel(object sender, EventArgs e)
 		{
 			delegaten tempdelegate_abbrechen = handelsen_cancel;
-			if ((tempdelegate_abbrechen != null)) tempdelegate_abbrechen(value0, value1); // ein Delegate kann auch null sein
+			if ((tempdelegate_abbrechen != null)) tempdelegate_abbrechen(sender, e); // ein Delegate kann auch null sein
 		}
 
 		public CheckBox models_panel_all_checkBox;

@@ -409,17 +409,17 @@ namespace Optimizer
 
         public optim_options()
         {
-            // flag becomes true only after InitializeComponent returns, so the finally block can
+            // built becomes true only after InitializeComponent returns, so the finally block can
             // tell a failed build from a successful one without catching the exception.
-            bool flag = false;
+            bool built = false;
             try
             {
                 this.InitializeComponent();
-                flag = true;
+                built = true;
             }
             finally
             {
-                if (!flag)
+                if (!built)
                 {
                     // When InitializeComponent threw, this frees the handle and any controls
                     // already created; the exception still reaches the caller, so a half-built
@@ -468,16 +468,16 @@ namespace Optimizer
         /// subscribers elsewhere can only add or remove handlers.
         /// </summary>
         [SpecialName]
-        protected void raise_handelsen_ok(object value0, EventArgs value1)
+        protected void raise_handelsen_ok(object sender, EventArgs e)
         {
             // Copying the field to a local first keeps a concurrent unsubscribe from nulling it
             // between the null check and the call.
-            delegaten delegaten2 = this.okHandler;
-            if (delegaten2 != null)
+            delegaten handler = this.okHandler;
+            if (handler != null)
             {
                 // Handlers run in subscription order on the caller's thread; if one throws, the
                 // later ones do not run and the exception reaches the caller.
-                delegaten2(value0, value1);
+                handler(sender, e);
             }
         }
 
@@ -499,14 +499,14 @@ namespace Optimizer
         }
 
         [SpecialName]
-        protected void raise_handelsen_cancel(object value0, EventArgs value1)
+        protected void raise_handelsen_cancel(object sender, EventArgs e)
         {
             // Uses the same local-copy pattern as the OK raise; with no subscribers, cancelling
             // notifies no one.
-            delegaten delegaten2 = this.cancelHandler;
-            if (delegaten2 != null)
+            delegaten handler = this.cancelHandler;
+            if (handler != null)
             {
-                delegaten2(value0, value1);
+                handler(sender, e);
             }
         }
 

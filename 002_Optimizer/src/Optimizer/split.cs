@@ -24,14 +24,14 @@ namespace Optimizer
         /// </summary>
         public delegate void delegaten(object sender, EventArgs e);
         public event delegaten handelsen_ok;
-        protected void raise_handelsen_ok(object value0, System.EventArgs value1)
+        protected void raise_handelsen_ok(object sender, System.EventArgs e)
         {
             // Copying the delegate first means a subscriber removed between the null check and the
             // call cannot leave a null to invoke.
             delegaten handler = handelsen_ok;
             if ((handler != null))
             {
-                handler(value0, value1);
+                handler(sender, e);
             }
         }
         /// <summary>
@@ -39,24 +39,24 @@ namespace Optimizer
         /// can tell which mode was confirmed.
         /// </summary>
         public event delegaten handelsen_ok2;
-        protected void raise_handelsen_ok2(object value0, System.EventArgs value1)
+        protected void raise_handelsen_ok2(object sender, System.EventArgs e)
         {
             delegaten handler = handelsen_ok2;
             if ((handler != null))
             {
-                handler(value0, value1);
+                handler(sender, e);
             }
         }
         /// <summary>
         /// Raised both by the Cancel button and by every attempt to close the window.
         /// </summary>
         public event delegaten handelsen_cancel;
-        protected void raise_handelsen_cancel(object value0, System.EventArgs value1)
+        protected void raise_handelsen_cancel(object sender, System.EventArgs e)
         {
             delegaten handler = handelsen_cancel;
             if ((handler != null))
             {
-                handler(value0, value1);
+                handler(sender, e);
             }
         }
         private System.Windows.Forms.Button cancel_button;
