@@ -798,7 +798,7 @@ internal unsafe partial class Module1
 	/// </summary>
 	internal static d.ActivationContext* CreateActivationContext(d.ActivationContext* a)
 	{
-		*(int*)((nint)a + 0) = -1;
+		*(int*)a = -1;
 		*(int*)((nint)a + 4) = 0;
 		Module1.CreateHandle((gcroot*)((nint)a + 8));
 		return a;
@@ -810,7 +810,7 @@ internal unsafe partial class Module1
 	/// </summary>
 	internal static void EnterActivationContext(d.ActivationContext* a)
 	{
-		uint context = (uint)(*(int*)((nint)a + 0));
+		uint context = (uint)(*(int*)a);
 		if (-1 != (int)context)
 		{
 			Module1.ActivateActCtx((void*)context, (uint*)((nint)a + 4));
@@ -822,7 +822,7 @@ internal unsafe partial class Module1
 	/// </summary>
 	internal static void LeaveActivationContext(d.ActivationContext* a)
 	{
-		if (-1 != *(int*)((nint)a + 0))
+		if (-1 != *(int*)a)
 		{
 			d.ActivationContext* handleSlot;
 			uint storedCookie = (uint)(*(int*)((nint)a + 4));
@@ -851,11 +851,11 @@ internal unsafe partial class Module1
 	/// </summary>
 	internal static void DestroyActivationContext(d.ActivationContext* a)
 	{
-		if (-1 != *(int*)((nint)a + 0))
+		if (-1 != *(int*)a)
 		{
 			Module1.LeaveActivationContext(a);
-			Module1.ReleaseActCtx((void*)(*(int*)((nint)a + 0)));
-			*(int*)((nint)a + 0) = -1;
+			Module1.ReleaseActCtx((void*)(*(int*)a));
+			*(int*)a = -1;
 		}
 	}
 
@@ -939,7 +939,7 @@ internal unsafe partial class Module1
 		catch
 		{
 			Module1.CleanupAfterFailure(a, null);
-			Module1.ThrowModuleLoadException(Module1.GetHandleText((gcroot*)a), (System.Exception)null);
+			Module1.ThrowModuleLoadException(Module1.GetHandleText((gcroot*)a), null);
 		}
 	}
 
@@ -949,13 +949,13 @@ internal unsafe partial class Module1
 	/// </summary>
 	internal static d.LanguageSupport* CreateLanguageSupport(d.LanguageSupport* a)
 	{
-		Module1.CreateHandle((gcroot*)((nint)a + 0));
+		Module1.CreateHandle((gcroot*)a);
 		return a;
 	}
 
 	internal static void DestroyLanguageSupport(d.LanguageSupport* a)
 	{
-		Module1.FreeHandle((gcroot*)((nint)a + 0));
+		Module1.FreeHandle((gcroot*)a);
 	}
 
 	/// <summary>
@@ -967,7 +967,7 @@ internal unsafe partial class Module1
 	internal static gcroot* CreateHandle(gcroot* a)
 	{
 		int handle = (int)(System.IntPtr)System.Runtime.InteropServices.GCHandle.Alloc(null);
-		*(int*)((nint)a + 0) = handle;
+		*(int*)a = handle;
 		return a;
 	}
 
@@ -978,9 +978,9 @@ internal unsafe partial class Module1
 	[System.Diagnostics.DebuggerStepThrough]
 	internal static void FreeHandle(gcroot* a)
 	{
-		System.Runtime.InteropServices.GCHandle gCHandle = (System.Runtime.InteropServices.GCHandle)(System.IntPtr)(*(int*)((nint)a + 0));
+		System.Runtime.InteropServices.GCHandle gCHandle = (System.Runtime.InteropServices.GCHandle)(System.IntPtr)(*(int*)a);
 		gCHandle.Free();
-		*(int*)((nint)a + 0) = 0;
+		*(int*)a = 0;
 	}
 
 	/// <summary>
@@ -990,7 +990,7 @@ internal unsafe partial class Module1
 	[System.Diagnostics.DebuggerStepThrough]
 	internal static gcroot* SetHandleText(gcroot* a, string t)
 	{
-		System.Runtime.InteropServices.GCHandle gCHandle = (System.Runtime.InteropServices.GCHandle)(System.IntPtr)(*(int*)((nint)a + 0));
+		System.Runtime.InteropServices.GCHandle gCHandle = (System.Runtime.InteropServices.GCHandle)(System.IntPtr)(*(int*)a);
 		gCHandle.Target = t;
 		return a;
 	}
@@ -1001,7 +1001,7 @@ internal unsafe partial class Module1
 	/// </summary>
 	internal static string GetHandleText(gcroot* a)
 	{
-		System.Runtime.InteropServices.GCHandle gCHandle = (System.Runtime.InteropServices.GCHandle)(System.IntPtr)(*(int*)((nint)a + 0));
+		System.Runtime.InteropServices.GCHandle gCHandle = (System.Runtime.InteropServices.GCHandle)(System.IntPtr)(*(int*)a);
 		return (string)gCHandle.Target;
 	}
 
@@ -1018,7 +1018,7 @@ internal unsafe partial class Module1
 		if (null != ppExcept)
 		{
 			EHExceptionRecord* record;
-			uint recordAddress = (uint)(*(int*)((nint)ppExcept + 0));
+			uint recordAddress = (uint)(*(int*)ppExcept);
 			if (0 != (int)recordAddress)
 			{
 				record = (EHExceptionRecord*)(System.IntPtr)recordAddress;
@@ -1026,7 +1026,7 @@ internal unsafe partial class Module1
 				// here and offset 16 holds 3, and then only when offset 20 equals the second
 				// constant or offset 28 is zero; when offset 28 is zero the record is swapped for
 				// the one already stored in the per-thread slot at offset 136.
-				if (-529697949 == *(int*)((nint)record + 0) && 3 == *(int*)((nint)record + 16))
+				if (-529697949 == *(int*)record && 3 == *(int*)((nint)record + 16))
 				{
 					if (26820608 == *(int*)((nint)record + 20) || 0 == *(int*)((nint)record + 28))
 					{
@@ -1039,7 +1039,7 @@ internal unsafe partial class Module1
 				// Frame info is built from the pointer at offset 24 of whichever record was
 				// chosen; the per-thread values at 136 and 140 are copied to pStorage before the
 				// chosen record overwrites slot 136.
-				Module1._CreateFrameInfo((FrameInfo*)((nint)pStorage + 0), (void*)(*(int*)((nint)record + 24)));
+				Module1._CreateFrameInfo((FrameInfo*)pStorage, (void*)(*(int*)((nint)record + 24)));
 				*(int*)((nint)pStorage + 8) = *(int*)((nint)Module1._getptd() + 136);
 				*(int*)((nint)pStorage + 8 + 4) = *(int*)((nint)Module1._getptd() + 140);
 				*(int*)((nint)Module1._getptd() + 136) = (int)record;
@@ -1058,7 +1058,7 @@ internal unsafe partial class Module1
 		// a registration leaves it where it started. Example: 1 becomes 0; 0 becomes -1 and is
 		// reset to 0.
 		nint rethrowCounter = (nint)Module1._getptd() + 144;
-		*(int*)((nint)rethrowCounter + 0) = *(int*)((nint)rethrowCounter + 0) - 1;
+		*(int*)rethrowCounter = *(int*)rethrowCounter - 1;
 		if (*(int*)((nint)Module1._getptd() + 144) < 0)
 		{
 			*(int*)((nint)Module1._getptd() + 144) = 0;
@@ -1078,15 +1078,15 @@ internal unsafe partial class Module1
 		{
 			return 0;
 		}
-		EHExceptionRecord* record = (EHExceptionRecord*)(System.IntPtr)(*(int*)((nint)ppExcept + 0));
-		if (-529697949 == *(int*)((nint)record + 0) && 3 == *(int*)((nint)record + 16))
+		EHExceptionRecord* record = (EHExceptionRecord*)(System.IntPtr)(*(int*)ppExcept);
+		if (-529697949 == *(int*)record && 3 == *(int*)((nint)record + 16))
 		{
 			if (26820608 == *(int*)((nint)record + 20) || 0 == *(int*)((nint)record + 28))
 			{
 				if (0 == *(int*)((nint)record + 28))
 				{
 					nint rethrowCounter = (nint)Module1._getptd() + 144;
-					*(int*)((nint)rethrowCounter + 0) = *(int*)((nint)rethrowCounter + 0) + 1;
+					*(int*)rethrowCounter = *(int*)rethrowCounter + 1;
 					return 1;
 				}
 			}
@@ -1161,7 +1161,7 @@ internal unsafe partial class Module1
 	[System.Diagnostics.DebuggerStepThrough]
 	internal static System.ValueType GetHandleValue(d.l* a)
 	{
-		uint value = (uint)(*(int*)((nint)a + 0));
+		uint value = (uint)(*(int*)a);
 		if (value != 0)
 		{
 			nint handle = (nint)value;
@@ -1201,7 +1201,7 @@ internal unsafe partial class Module1
 			while (node != null)
 			{
 				nextNode = (__type_info_node*)(*(int*)((nint)node + 4));
-				Module1.free((void*)(*(int*)((nint)node + 0)));
+				Module1.free((void*)(*(int*)node));
 				Module1.free(node);
 				node = nextNode;
 			}
@@ -1406,7 +1406,7 @@ internal unsafe partial class Module1
 		{
 			sbyte* heapBuffer;
 			std.basic_string* localBuffer = (std.basic_string*)((nint)a + 4);
-			heapBuffer = (sbyte*)(*(int*)((nint)localBuffer + 0));
+			heapBuffer = (sbyte*)(*(int*)localBuffer);
 			if (0u < _Newsize)
 			{
 				Module1.memcpy_s(localBuffer, 16u, heapBuffer, _Newsize);
@@ -1500,13 +1500,13 @@ internal unsafe partial class Module1
 	internal static void FreeDoubleArray(double** x)
 	{
 		Module1.DeleteMemory((void*)(*(int*)x));
-		*(int*)((nint)x + 0) = 0;
+		*(int*)x = 0;
 	}
 
 	internal static void FreeIntArray(int** x)
 	{
 		Module1.DeleteMemory((void*)(*(int*)x));
-		*(int*)((nint)x + 0) = 0;
+		*(int*)x = 0;
 	}
 
 	internal static void InitInfinityValue2()
@@ -1529,7 +1529,6 @@ internal unsafe partial class Module1
 		int index = 0;
 		int length = x1.Length;
 		double[] result = new double[length];
-		index = 0;
 		if (0 < length)
 		{
 			do
@@ -1551,7 +1550,6 @@ internal unsafe partial class Module1
 		int index = 0;
 		int length = x1.Length;
 		double[] result = new double[length];
-		index = 0;
 		if (0 < length)
 		{
 			do
@@ -1589,7 +1587,6 @@ internal unsafe partial class Module1
 	{
 		int index = 0;
 		double[] result = new double[x.Length];
-		index = 0;
 		if (0 < result.Length)
 		{
 			do
@@ -1611,7 +1608,6 @@ internal unsafe partial class Module1
 		int index = 0;
 		int length = x.Length;
 		int[] result = new int[length];
-		index = 0;
 		if (0 < length)
 		{
 			do
@@ -1664,7 +1660,6 @@ internal unsafe partial class Module1
 	{
 		int index = 0;
 		double[] result = new double[n];
-		index = 0;
 		int lastIndex = n - 1;
 		int count = lastIndex;
 		if (0 < count)
@@ -1694,7 +1689,6 @@ internal unsafe partial class Module1
 		double[] result = new double[n];
 		double logStart = System.Math.Log10(d1);
 		double logEnd = System.Math.Log10(d2);
-		index = 0;
 		int lastIndex = n - 1;
 		int count = lastIndex;
 		if (0 < count)
@@ -1725,7 +1719,6 @@ internal unsafe partial class Module1
 		double[] result = new double[n];
 		double[] linear = Module1.linspace(d1, d2, n);
 		double[] logarithmic = Module1.logspace(d1, d2, n);
-		index = 0;
 		if (0 < n)
 		{
 			do
@@ -1746,7 +1739,6 @@ internal unsafe partial class Module1
 	{
 		int index = 0;
 		double result = double.MaxValue;
-		index = 0;
 		int length = x.Length;
 		if (0 < length)
 		{
@@ -1770,7 +1762,6 @@ internal unsafe partial class Module1
 	{
 		int index = 0;
 		double result = double.MinValue;
-		index = 0;
 		int length = x.Length;
 		if (0 < length)
 		{
@@ -1806,13 +1797,12 @@ internal unsafe partial class Module1
 	{
 		int index = 0;
 		double[] result = new double[length];
-		index = 0;
 		if (0 < length)
 		{
 			double* source = (double*)(start * 8 + (nint)x);
 			do
 			{
-				result[index] = *(double*)((nint)source + 0);
+				result[index] = *(double*)source;
 				index = index + 1;
 				source = (double*)((nint)source + 8);
 			}
@@ -1852,7 +1842,6 @@ internal unsafe partial class Module1
 	{
 		int index = 0;
 		double sum = 0.0;
-		index = 0;
 		int length = x.Length;
 		if (0 < length)
 		{
@@ -2023,7 +2012,7 @@ internal unsafe partial class Module1
 			do
 			{
 				double* next = (double*)((nint)current + 8);
-				*(double*)((nint)current + offset) = *(double*)((nint)next + 0) - *(double*)((nint)current + 0);
+				*(double*)((nint)current + offset) = *(double*)next - *(double*)current;
 				current = next;
 				remaining = remaining - 1u;
 			}
@@ -2169,7 +2158,6 @@ internal unsafe partial class Module1
 	{
 		int index = 0;
 		double sum = 0.0;
-		index = 0;
 		double difference;
 		int length = x.Length;
 		if (0 < length)
@@ -2349,7 +2337,6 @@ internal unsafe partial class Module1
 	{
 		int index = 0;
 		double sum = 0.0;
-		index = 0;
 		int length = x.Length;
 		double count = (double)length;
 		if (0 < length)
@@ -2406,7 +2393,6 @@ internal unsafe partial class Module1
 		int index = 0;
 		int length = x.Length;
 		int[] result = new int[length];
-		index = 0;
 		if (0 < length)
 		{
 			do
@@ -2451,7 +2437,6 @@ internal unsafe partial class Module1
 	{
 		int index = 0;
 		double[] result = new double[x.Length];
-		index = 0;
 		if (0 < result.Length)
 		{
 			do
@@ -2472,7 +2457,6 @@ internal unsafe partial class Module1
 	{
 		int index = 0;
 		double[] result = new double[x.Length];
-		index = 0;
 		if (0 < result.Length)
 		{
 			do
@@ -2489,7 +2473,6 @@ internal unsafe partial class Module1
 	{
 		int index = 0;
 		double[] result = new double[x.Length];
-		index = 0;
 		if (0 < result.Length)
 		{
 			do
