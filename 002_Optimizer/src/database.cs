@@ -16,11 +16,9 @@ class database
 
 	public database()
 	{
-		string val;
-		val = ""; 
-		this.name=val;
-		this.name_short=val;
-		this.company=val;
+		this.name="";
+		this.name_short="";
+		this.company="";
 		this.kursdata = new double[0];
 		this.dates = new System.DateTime[0];
 	}

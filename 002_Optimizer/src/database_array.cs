@@ -16,14 +16,9 @@ class database_array
 
 	public void remove(int index)
 	{
-		database[] result;
-		database[] old;
-		int next;
-		old = item;
-		result = new database[(old.Length - 2) + 1];
-		Array.Copy(old, 0, result, 0, index);
-		next = index + 1;
-		System.Array.Copy(old, next, result, index, old.Length - next);
+		database[] result = new database[item.Length - 1];
+		Array.Copy(item, 0, result, 0, index);
+		System.Array.Copy(item, index + 1, result, index, item.Length - index - 1);
 		this.item = result;
 	}
 }

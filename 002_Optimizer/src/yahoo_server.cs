@@ -96,9 +96,9 @@ class yahoo_server
         string tu_str;
         // Matches a run of lowercase letters between '>' and '<', such as ">true<" in
         // "<boolean>true</boolean>"; text with capitals or digits is skipped.
-        Regex rrrr = new Regex(@">[a-z]+<");
+        Regex between_tags = new Regex(@">[a-z]+<");
         MatchCollection matches;
-        matches = rrrr.Matches(html);
+        matches = between_tags.Matches(html);
         // If the reply has no such run, matches[0] throws ArgumentOutOfRangeException.
         tu_str = matches[0].Value;
 
@@ -314,13 +314,13 @@ class yahoo_server
         //transform the strings to item
 
         string[] items__array;     // long name, country
-        Regex r_2;
-        r_2 = new Regex(@"--XX--");
+        Regex separator;
+        separator = new Regex(@"--XX--");
 
         // The content is "long name--XX--country"; "Name--XX--Land" gives name_long "Name" and
         // country "Land". Without a separator the split returns one element and reading index 1
         // throws IndexOutOfRangeException, and any parts after a second separator are ignored.
-        items__array = r_2.Split(items_str);
+        items__array = separator.Split(items_str);
         name_long = items__array[0];
         country = items__array[1];
 
