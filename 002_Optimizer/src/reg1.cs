@@ -201,12 +201,10 @@ public class reg1
     {
         int t0_int = this.t0[this.M - 1] - 2;
         int N_new = N_show - t0_int;
-
-        int* optim_choice_1 = this.optim_choice;
         int[] ret = new int[N_new];
 
         for (int i = 0; i < N_new; i++)
-            ret[i] = optim_choice_1[i + t0_int];
+            ret[i] = this.optim_choice[i + t0_int];
 
         return ret;
     }

@@ -216,11 +216,11 @@ namespace Optimizer
         /// </summary>
         public unsafe int[] get_optim_choice(int N_show)
         {
-            int i, N = t0[M - 1], siz = N_show - N + 2;
+            int i, start = t0[M - 1], siz = N_show - start + 2;
             int* ptr;
             int[] tmp;
 
-            ptr = optim_choice + (N - 2);
+            ptr = optim_choice + (start - 2);
             tmp = new int[siz];
             for (i = 0; i < siz; i++)
             {
@@ -237,9 +237,9 @@ namespace Optimizer
         {
             double[] tmp1 = new double[N_show], tmp2;
             Module1.arraycopy(p, tmp1, N_show);
-            int N = t0[M - 1], siz = N_show - N + 2;
+            int start = t0[M - 1], siz = N_show - start + 2;
             tmp2 = new double[siz];
-            Array.Copy(tmp1, N - 2, tmp2, 0, siz);
+            Array.Copy(tmp1, start - 2, tmp2, 0, siz);
             return tmp2;
         }
 
