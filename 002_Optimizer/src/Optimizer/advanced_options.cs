@@ -39,11 +39,7 @@ namespace Optimizer
         
         private delegaten handelsen_export_portfolioEvent;
         
-        /// <summary>
-        /// Backing field for the handelsen_splitt event; the field and event names differ in
-        /// spelling, so both must be changed together.
-        /// </summary>
-        private delegaten handelsen_spllittEvent;
+        private delegaten handelsen_splittEvent;
         
         /// <summary>
         /// Path last chosen in openFileDialog1 by either import handler. It is written before the
@@ -332,21 +328,21 @@ namespace Optimizer
         }
         
         /// <summary>
-        /// Public name handelsen_splitt, backed by the field handelsen_spllittEvent; the split
+        /// Public name handelsen_splitt, backed by the field handelsen_splittEvent; the split
         /// button raises it.
         /// </summary>
         public event delegaten handelsen_splitt {
             add {
-                this.handelsen_spllittEvent = ((delegaten)(System.Delegate.Combine(this.handelsen_spllittEvent, value)));
+                this.handelsen_splittEvent = ((delegaten)(System.Delegate.Combine(this.handelsen_splittEvent, value)));
             }
             remove {
-                this.handelsen_spllittEvent = ((delegaten)(System.Delegate.Remove(this.handelsen_spllittEvent, value)));
+                this.handelsen_splittEvent = ((delegaten)(System.Delegate.Remove(this.handelsen_splittEvent, value)));
             }
         }
         
         protected void raise_handelsen_splitt(object sender, System.EventArgs e)
         {
-            delegaten handler = this.handelsen_spllittEvent;
+            delegaten handler = this.handelsen_splittEvent;
             if (handler != null) {
                 handler(sender, e);
             }
@@ -1036,9 +1032,7 @@ namespace Optimizer
         /// </summary>
         private void cancel_button_Click(object sender, System.EventArgs e)
         {
-            System.EventArgs temporaryEventArgs0;
-            temporaryEventArgs0 = new System.EventArgs();
-            this.raise_handelsen_cancel(this, temporaryEventArgs0);
+            this.raise_handelsen_cancel(this, new System.EventArgs());
             this.Visible = false;
         }
         
@@ -1051,9 +1045,7 @@ namespace Optimizer
         {
             if (e.CloseReason != CloseReason.UserClosing) return;
             e.Cancel = true;
-            System.EventArgs temporaryEventArgs1;
-            temporaryEventArgs1 = new System.EventArgs();
-            this.raise_handelsen_cancel(this, temporaryEventArgs1);
+            this.raise_handelsen_cancel(this, new System.EventArgs());
         }
         
         /// <summary>
@@ -1062,14 +1054,12 @@ namespace Optimizer
         /// </summary>
         private void Reset_button_Click(object sender, System.EventArgs e)
         {
-            System.EventArgs temporaryEventArgs2;
             string theText;
             string theCaption;
             theText = "Do you want to reset all your settings for all your equities?";
             theCaption = "Reset settings";
-            if ((System.Windows.Forms.MessageBox.Show(this, theText, theCaption, System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.Yes)) {
-                temporaryEventArgs2 = new System.EventArgs();
-                this.raise_handelsen_reset(this, temporaryEventArgs2);
+            if (System.Windows.Forms.MessageBox.Show(this, theText, theCaption, System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.Yes) {
+                this.raise_handelsen_reset(this, new System.EventArgs());
                 // Disables the button once a reset has been requested; nothing in this class turns
                 // it back on.
                 this.Reset_button.Enabled = false;
@@ -1083,9 +1073,7 @@ namespace Optimizer
         /// </summary>
         private void registration_button_Click(object sender, System.EventArgs e)
         {
-            System.Drawing.Color temporaryColor0;
-            temporaryColor0 = this.BackColor;
-            this.registration_form.BackColor = temporaryColor0;
+            this.registration_form.BackColor = this.BackColor;
             this.registration_form.Visible = true;
             // The call_from_form1 flag is set to false on each open from here.
             this.registration_form.call_from_form1 = false;
@@ -1122,9 +1110,7 @@ namespace Optimizer
         /// </summary>
         private void about_button_Click(object sender, System.EventArgs e)
         {
-            System.Drawing.Color temporaryColor1;
-            temporaryColor1 = this.BackColor;
-            this.about_form.BackColor = temporaryColor1;
+            this.about_form.BackColor = this.BackColor;
             this.about_form.Visible = true;
             this.Enabled = false;
         }
@@ -1152,9 +1138,7 @@ namespace Optimizer
         /// </summary>
         private void export_button_Click(object sender, System.EventArgs e)
         {
-            System.EventArgs temporaryEventArgs3;
-            temporaryEventArgs3 = new System.EventArgs();
-            this.raise_handelsen_export(this, temporaryEventArgs3);
+            this.raise_handelsen_export(this, new System.EventArgs());
         }
         
         /// <summary>
@@ -1164,19 +1148,17 @@ namespace Optimizer
         /// </summary>
         private void import_button_Click(object sender, System.EventArgs e)
         {
-            System.EventArgs temporaryEventArgs4;
             string originaldir;
             // Captures the application's startup folder before the dialog opens, to restore the
             // process's current directory afterwards.
             originaldir = Application.StartupPath;
-            if ((this.openFileDialog1.ShowDialog() != DialogResult.Cancel)) {
+            if (this.openFileDialog1.ShowDialog() != DialogResult.Cancel) {
                 this.filename = this.openFileDialog1.FileName;
                 // Resets the current directory to the startup folder, so relative paths used later
                 // by subscribers resolve against the application folder and not the folder the
                 // user browsed to.
                 Directory.SetCurrentDirectory(originaldir);
-                temporaryEventArgs4 = new System.EventArgs();
-                this.raise_handelsen_import(this, temporaryEventArgs4);
+                this.raise_handelsen_import(this, new System.EventArgs());
                 // Hides the dialog only after the subscribers have returned, so they can still
                 // read this form's controls while handling import.
                 this.Visible = false;
@@ -1189,9 +1171,7 @@ namespace Optimizer
         /// </summary>
         private void split_button_Click(object sender, System.EventArgs e)
         {
-            System.EventArgs temporaryEventArgs6;
-            temporaryEventArgs6 = new System.EventArgs();
-            this.raise_handelsen_splitt(this, temporaryEventArgs6);
+            this.raise_handelsen_splitt(this, new System.EventArgs());
         }
         
         /// <summary>
@@ -1199,9 +1179,7 @@ namespace Optimizer
         /// </summary>
         private void export_portfolio_button_Click(object sender, System.EventArgs e)
         {
-            System.EventArgs temporaryEventArgs7;
-            temporaryEventArgs7 = new System.EventArgs();
-            this.raise_handelsen_export_portfolio(this, temporaryEventArgs7);
+            this.raise_handelsen_export_portfolio(this, new System.EventArgs());
         }
         
         /// <summary>
@@ -1210,14 +1188,12 @@ namespace Optimizer
         /// </summary>
         private void import_portfolio_button_Click(object sender, System.EventArgs e)
         {
-            System.EventArgs temporaryEventArgs8;
             string originaldir;
             originaldir = Application.StartupPath;
-            if ((this.openFileDialog1.ShowDialog() != DialogResult.Cancel)) {
+            if (this.openFileDialog1.ShowDialog() != DialogResult.Cancel) {
                 this.filename = this.openFileDialog1.FileName;
                 Directory.SetCurrentDirectory(originaldir);
-                temporaryEventArgs8 = new System.EventArgs();
-                this.raise_handelsen_import_portfolio(this, temporaryEventArgs8);
+                this.raise_handelsen_import_portfolio(this, new System.EventArgs());
                 this.Visible = false;
             }
         }
