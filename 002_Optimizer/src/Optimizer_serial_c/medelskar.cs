@@ -7,7 +7,6 @@
  * items copy the defaults that `init` fills in.
  */
 using System;
-using Globals = Module1;
 
 namespace Optimizer_serial_c
 {
@@ -100,13 +99,13 @@ namespace Optimizer_serial_c
             // uint, would overflow the shift, so the size is clamped to `uint.MaxValue`. For
             // example, N = 1000 requests 4000 bytes.
             uint optim_size     = (uint)N <= 0x3FFFFFFFu ? (uint)(N << 2) : uint.MaxValue;
-            this.optim_choice   = (int*)Globals.OperatorNewArray(optim_size);
+            this.optim_choice   = (int*)Module1.OperatorNewArray(optim_size);
 
             uint amed1_size     = (uint)N_def <= 0x1FFFFFFFu ? (uint)(N_def << 3) : uint.MaxValue;
-            this.amed1          = (double*)Globals.OperatorNewArray(amed1_size);
+            this.amed1          = (double*)Module1.OperatorNewArray(amed1_size);
 
             uint amed2_size     = (uint)N_def <= 0x1FFFFFFFu ? (uint)(N_def << 3) : uint.MaxValue;
-            this.amed2          = (double*)Globals.OperatorNewArray(amed2_size);
+            this.amed2          = (double*)Module1.OperatorNewArray(amed2_size);
         }
 
 
@@ -143,13 +142,13 @@ namespace Optimizer_serial_c
         /// </summary>
         public void remove_item(int index)
         {
-            this.d11_int = Globals.RemoveAt(d11_int, index);
-            this.d22_int = Globals.RemoveAt(d22_int, index);
-            this.dmax = Globals.RemoveAt(dmax, index);
+            this.d11_int = Module1.RemoveAt(d11_int, index);
+            this.d22_int = Module1.RemoveAt(d22_int, index);
+            this.dmax = Module1.RemoveAt(dmax, index);
 
-            this.N      = Globals.RemoveAt(N, index);
-            this.t0     = Globals.RemoveAt(t0, index);
-            this.delay   = Globals.RemoveAt(delay, index);
+            this.N      = Module1.RemoveAt(N, index);
+            this.t0     = Module1.RemoveAt(t0, index);
+            this.delay   = Module1.RemoveAt(delay, index);
 
         }
 
@@ -259,7 +258,7 @@ namespace Optimizer_serial_c
         {
             double[] _amed1 = new double[N_show];
 
-            Globals.arraycopy(amed1, _amed1, N_show);
+            Module1.arraycopy(amed1, _amed1, N_show);
 
             int _t0 = t0[M - 1];
 
@@ -277,7 +276,7 @@ namespace Optimizer_serial_c
         {
             double[] _amed2 = new double[N_show];
 
-            Globals.arraycopy(amed2, _amed2, N_show);
+            Module1.arraycopy(amed2, _amed2, N_show);
 
             int _t0 = t0[M - 1];
 
@@ -349,9 +348,9 @@ namespace Optimizer_serial_c
         /// </summary>
         public void swap(int i, int j)
         {
-            Globals.swap_func(d11_int, i, j);
-            Globals.swap_func(d22_int, i, j);
-            Globals.swap_func(dmax, i, j);
+            Module1.swap_func(d11_int, i, j);
+            Module1.swap_func(d22_int, i, j);
+            Module1.swap_func(dmax, i, j);
 
             int[] arDelay = delay;
             int dummy1 = arDelay[i];

@@ -8,7 +8,6 @@
  * getters and `set_N` act on.
  */
 using System;
-using Globals = Module1;
 
 namespace Optimizer_serial_c
 {
@@ -108,14 +107,14 @@ namespace Optimizer_serial_c
             // uint, would overflow `N << 2`, so the size is clamped to `uint.MaxValue`. For
             // example, N = 500 gives 2000 bytes.
             uint optim_size = (uint)N <= 0x3FFFFFFFu ? (uint)(N << 2) : uint.MaxValue;
-            this.optim_choice = (int*)Globals.OperatorNewArray(optim_size);
+            this.optim_choice = (int*)Module1.OperatorNewArray(optim_size);
 
             // Each double takes eight bytes, so the clamp limit is 0x1FFFFFFF.
             uint amed1_size = (uint)N_def <= 0x1FFFFFFFu ? (uint)(N_def << 3) : uint.MaxValue;
-            this.amed1 = (double*)Globals.OperatorNewArray(amed1_size);
+            this.amed1 = (double*)Module1.OperatorNewArray(amed1_size);
 
             uint amed2_size = (uint)N_def <= 0x1FFFFFFFu ? (uint)(N_def << 3) : uint.MaxValue;
-            this.amed2 = (double*)Globals.OperatorNewArray(amed2_size);
+            this.amed2 = (double*)Module1.OperatorNewArray(amed2_size);
         }
 
 
@@ -156,14 +155,14 @@ namespace Optimizer_serial_c
         /// </summary>
         public void remove_item(int index)
         {
-            this.d11_int = Globals.RemoveAt(d11_int, index);
-            this.d22_int = Globals.RemoveAt(d22_int, index);
-            this.d33_int = Globals.RemoveAt(d33_int, index);
-            this.dmax = Globals.RemoveAt(dmax, index);
+            this.d11_int = Module1.RemoveAt(d11_int, index);
+            this.d22_int = Module1.RemoveAt(d22_int, index);
+            this.d33_int = Module1.RemoveAt(d33_int, index);
+            this.dmax = Module1.RemoveAt(dmax, index);
 
-            this.N = Globals.RemoveAt(N, index);
-            this.t0 = Globals.RemoveAt(t0, index);
-            this.delay = Globals.RemoveAt(delay, index);
+            this.N = Module1.RemoveAt(N, index);
+            this.t0 = Module1.RemoveAt(t0, index);
+            this.delay = Module1.RemoveAt(delay, index);
 
         }
 
@@ -278,7 +277,7 @@ namespace Optimizer_serial_c
         {
             double[] _amed1 = new double[N_show];
 
-            Globals.arraycopy(amed1, _amed1, N_show);
+            Module1.arraycopy(amed1, _amed1, N_show);
 
             int _t0 = t0[M - 1];
 
@@ -296,7 +295,7 @@ namespace Optimizer_serial_c
         {
             double[] _amed2 = new double[N_show];
 
-            Globals.arraycopy(amed2, _amed2, N_show);
+            Module1.arraycopy(amed2, _amed2, N_show);
 
             int _t0 = t0[M - 1];
 
@@ -368,10 +367,10 @@ namespace Optimizer_serial_c
         /// </summary>
         public void swap(int i, int j)
         {
-            Globals.swap_func(d11_int, i, j);
-            Globals.swap_func(d22_int, i, j);
-            Globals.swap_func(d33_int, i, j);
-            Globals.swap_func(dmax, i, j);
+            Module1.swap_func(d11_int, i, j);
+            Module1.swap_func(d22_int, i, j);
+            Module1.swap_func(d33_int, i, j);
+            Module1.swap_func(dmax, i, j);
 
             int[] arDelay = delay;
             int dummy1 = arDelay[i];
