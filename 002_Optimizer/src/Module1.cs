@@ -1351,13 +1351,13 @@ internal unsafe partial class Module1
 		*(int*)((nint)a + 20) = 0;
 		*(sbyte*)((nint)a + 4) = 0;
 		sbyte* end = _Ptr;
-		if ((int)(*_Ptr) != 0)
+		if (*_Ptr != 0)
 		{
 			do
 			{
 				end++;
 			}
-			while ((int)(*end) != 0);
+			while (*end != 0);
 		}
 		uint size = (uint)((int)end - (int)_Ptr);
 		Module1.StringAssign(a, _Ptr, size);
@@ -1643,10 +1643,10 @@ internal unsafe partial class Module1
 		// -13, ceil keeps -13, result -1.3; round(2.5, 0) gives floor(3.0) = 3.
 		if (val < 0.0)
 		{
-			factor = (double)power;
+			factor = power;
 			return Module1.ceil(factor * val - 0.5) / factor;
 		}
-		factor = (double)power;
+		factor = power;
 		return System.Math.Floor(factor * val + 0.5) / factor;
 	}
 
@@ -1666,10 +1666,10 @@ internal unsafe partial class Module1
 		{
 			double steps;
 			double span = d2 - d1;
-			steps = (double)lastIndex;
+			steps = lastIndex;
 			do
 			{
-				result[index] = (double)index * span / steps + d1;
+				result[index] = index * span / steps + d1;
 				index = index + 1;
 			}
 			while (index < count);
@@ -1695,10 +1695,10 @@ internal unsafe partial class Module1
 		{
 			double steps;
 			double span = logEnd - logStart;
-			steps = (double)lastIndex;
+			steps = lastIndex;
 			do
 			{
-				result[index] = (double)index * span / steps + logStart;
+				result[index] = index * span / steps + logStart;
 				result[index] = System.Math.Pow(10.0, result[index]);
 				index = index + 1;
 			}
@@ -2031,13 +2031,13 @@ internal unsafe partial class Module1
 		System.IntPtr ansiText = System.Runtime.InteropServices.Marshal.StringToHGlobalAnsi(s);
 		sbyte* start = (sbyte*)((void*)ansiText);
 		sbyte* end = start;
-		if ((int)(*start) != 0)
+		if (*start != 0)
 		{
 			do
 			{
 				end++;
 			}
-			while ((int)(*end) != 0);
+			while (*end != 0);
 		}
 		uint size = (uint)((int)end - (int)start);
 		Module1.StringAssign(os, start, size);
@@ -2266,7 +2266,7 @@ internal unsafe partial class Module1
 			double current = x[index];
 			meanReturn = System.Math.Log(current / x[previous]) + meanReturn;
 		}
-		double periods = (double)(N - 1);
+		double periods = N - 1;
 		meanReturn = meanReturn / N;
 		double squaredSum = 0.0;
 		index = start;
@@ -2338,7 +2338,7 @@ internal unsafe partial class Module1
 		int index = 0;
 		double sum = 0.0;
 		int length = x.Length;
-		double count = (double)length;
+		double count = length;
 		if (0 < length)
 		{
 			do
@@ -2360,7 +2360,6 @@ internal unsafe partial class Module1
 	{
 		double sum = 0.0;
 		double average = Module1.mean(x);
-		sum = 0.0;
 		int index = 0;
 		int length = x.Length;
 		if (0 < length)
@@ -2375,11 +2374,11 @@ internal unsafe partial class Module1
 		}
 		if (norm == 0)
 		{
-			sum = System.Math.Sqrt(sum / (double)(length - 1));
+			sum = System.Math.Sqrt(sum / (length - 1));
 		}
 		else
 		{
-			sum = System.Math.Sqrt(sum / (double)length);
+			sum = System.Math.Sqrt(sum / length);
 		}
 		return sum;
 	}
@@ -2397,7 +2396,7 @@ internal unsafe partial class Module1
 		{
 			do
 			{
-				result[index] = System.Math.Max((int)System.Math.Round((double)x[index] * 0.25, 0, System.MidpointRounding.AwayFromZero), 3);
+				result[index] = System.Math.Max((int)System.Math.Round(x[index] * 0.25, 0, System.MidpointRounding.AwayFromZero), 3);
 				index = index + 1;
 			}
 			while (index < x.Length);
@@ -2494,7 +2493,7 @@ internal unsafe partial class Module1
 	internal static double hurst(double[] x)
 	{
 		int length = x.Length;
-		double lengthValue = (double)length;
+		double lengthValue = length;
 		double levels = System.Math.Log(lengthValue) / 0.693147180559945;
 		// One slot per level from 4 up to floor(log2 length) - 1. Example: 100 values give log2 ≈
 		// 6.64, two slots and maxLevel 6; level 4 averages five 32-value windows starting at 68,
@@ -2516,8 +2515,7 @@ internal unsafe partial class Module1
 				// stepping back one block at a time, since the last window then starts at length
 				// minus a whole number of blocks, never below 0; the same count divides the sum.
 				double blockCount = System.Math.Floor(lengthValue / blockSize) - 1.0;
-				double blocks = blockCount;
-				if (0.0 < blocks)
+				if (0.0 < blockCount)
 				{
 					int windowSize = (int)Module1.Power(2.0, level + 1);
 					int step = -(int)blockSize;
@@ -2531,7 +2529,7 @@ internal unsafe partial class Module1
 						count++;
 						start = step + start;
 					}
-					while ((double)count < blocks);
+					while (count < blockCount);
 				}
 				int slot = level - 4;
 				rescaledRanges[slot] = rangeSum / blockCount;
@@ -2539,7 +2537,7 @@ internal unsafe partial class Module1
 				logSizes[slot] = System.Math.Log(Module1.Power(2.0, nextLevel));
 				level = nextLevel;
 			}
-			while ((double)(level + 1) <= maxLevel);
+			while (level + 1 <= maxLevel);
 		}
 		// The slope is sum((s - mean s)(r - mean r)) / sum((s - mean s)^2); the three loops over
 		// logSizes all produce the same mean.
@@ -2547,7 +2545,7 @@ internal unsafe partial class Module1
 		double meanLogRange = 0.0;
 		int rangeIndex = 0;
 		int rangeCount = logRanges.Length;
-		double rangeCountValue = (double)rangeCount;
+		double rangeCountValue = rangeCount;
 		if (0 < rangeCount)
 		{
 			do
@@ -2570,7 +2568,7 @@ internal unsafe partial class Module1
 			}
 			while (sizeIndex1 < sizeCount);
 		}
-		double sizeCountValue = (double)sizeCount;
+		double sizeCountValue = sizeCount;
 		meanLogSize1 = meanLogSize1 / sizeCountValue;
 		double meanLogSize2 = 0.0;
 		int sizeIndex2 = 0;
@@ -2673,7 +2671,7 @@ internal unsafe partial class Module1
 				}
 				// Dividing by a.Length - 1 averages over the other series only; with a single
 				// series the factor is infinite and the results become NaN.
-				averages[target] = Module1.mult(averages[target], 1.0 / (double)(a.Length - 1));
+				averages[target] = Module1.mult(averages[target], 1.0 / (a.Length - 1));
 				variances[target] = System.Math.Pow(Module1.standard_deviation(averages[target], 0), 2.0);
 				target = target + 1;
 			}
@@ -2699,7 +2697,7 @@ internal unsafe partial class Module1
 					}
 					while (productIndex < productCount);
 				}
-				betas[index] = 1.0 / (double)(returns[0].Length - 1) * covarianceSum / variances[index];
+				betas[index] = 1.0 / (returns[0].Length - 1) * covarianceSum / variances[index];
 				index = index + 1;
 			}
 			while (index < a.Length);
