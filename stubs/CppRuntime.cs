@@ -51,7 +51,7 @@ internal unsafe partial class Module1
 
 	internal static void AppDomainCleanup() { }
 
-	internal static void InitializeModule(d.LanguageSupport* a) { }
+	internal static void InitializeModule(CrtImplementationDetails.LanguageSupport* a) { }
 
 	internal static int _atexit_m_appdomain(delegate*<void> function) { return 0; }
 
@@ -77,11 +77,11 @@ namespace std
 	}
 }
 
-namespace d
+namespace CrtImplementationDetails
 {
 	internal struct ActivationContext { }
 	internal struct LanguageSupport { }
-	internal struct l { }
+	internal struct HandleHolder { }
 	internal class ThisModule { }
 	internal struct Progress
 	{

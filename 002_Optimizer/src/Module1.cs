@@ -356,7 +356,7 @@ internal unsafe partial class Module1
 	/// writes them.
 	/// </summary>
 	[System.Runtime.CompilerServices.FixedAddressValueType]
-	internal static d.Progress.State progressState1;
+	internal static CrtImplementationDetails.Progress.State progressState1;
 
 	[System.Runtime.CompilerServices.FixedAddressValueType]
 	internal static double infinityValueCopy;
@@ -365,7 +365,7 @@ internal unsafe partial class Module1
 	internal static bool initFlag;
 
 	[System.Runtime.CompilerServices.FixedAddressValueType]
-	internal static d.Progress.State progressState2;
+	internal static CrtImplementationDetails.Progress.State progressState2;
 
 	/// <summary>
 	/// DomainUnload runs the exit callback only while this is nonzero; ResetAppDomainInitialized
@@ -375,10 +375,10 @@ internal unsafe partial class Module1
 	internal static int appDomainInitialized;
 
 	[System.Runtime.CompilerServices.FixedAddressValueType]
-	internal static d.Progress.State progressState3;
+	internal static CrtImplementationDetails.Progress.State progressState3;
 
 	[System.Runtime.CompilerServices.FixedAddressValueType]
-	internal static d.Progress.State progressState4;
+	internal static CrtImplementationDetails.Progress.State progressState4;
 
 	/// <summary>
 	/// Capacity of the exit list in slots, set to 32 when _initatexit_app_domain allocates 128
@@ -391,7 +391,7 @@ internal unsafe partial class Module1
 	/// Has the type GetHandleValue reads, where a stored 0 means no handle.
 	/// </summary>
 	[System.Runtime.CompilerServices.FixedAddressValueType]
-	internal static d.l handleHolder;
+	internal static CrtImplementationDetails.HandleHolder handleHolder;
 
 	/// <summary>
 	/// Start of the app-domain exit list, stored in encoded form by _encode_pointer, so any reader
@@ -772,22 +772,22 @@ internal unsafe partial class Module1
 
 	internal static void ResetProgressState3()
 	{
-		Module1.progressState3 = d.Progress.State.@None;
+		Module1.progressState3 = CrtImplementationDetails.Progress.State.@None;
 	}
 
 	internal static void ResetProgressState2()
 	{
-		Module1.progressState2 = d.Progress.State.@None;
+		Module1.progressState2 = CrtImplementationDetails.Progress.State.@None;
 	}
 
 	internal static void ResetProgressState4()
 	{
-		Module1.progressState4 = d.Progress.State.@None;
+		Module1.progressState4 = CrtImplementationDetails.Progress.State.@None;
 	}
 
 	internal static void ResetProgressState1()
 	{
-		Module1.progressState1 = d.Progress.State.@None;
+		Module1.progressState1 = CrtImplementationDetails.Progress.State.@None;
 	}
 
 	/// <summary>
@@ -796,7 +796,7 @@ internal unsafe partial class Module1
 	/// holds a GCHandle for error text. Starting the handle at -1 makes Enter, Leave and Destroy do
 	/// nothing until a real context is stored there.
 	/// </summary>
-	internal static d.ActivationContext* CreateActivationContext(d.ActivationContext* a)
+	internal static CrtImplementationDetails.ActivationContext* CreateActivationContext(CrtImplementationDetails.ActivationContext* a)
 	{
 		*(int*)a = -1;
 		*(int*)((nint)a + 4) = 0;
@@ -808,7 +808,7 @@ internal unsafe partial class Module1
 	/// Activates only when a context handle is present. The handle goes through uint to a pointer,
 	/// so this layout holds only while pointers are 4 bytes.
 	/// </summary>
-	internal static void EnterActivationContext(d.ActivationContext* a)
+	internal static void EnterActivationContext(CrtImplementationDetails.ActivationContext* a)
 	{
 		uint context = (uint)(*(int*)a);
 		if (-1 != (int)context)
@@ -820,11 +820,11 @@ internal unsafe partial class Module1
 	/// <summary>
 	/// Deactivates only when a context exists and a nonzero cookie is stored.
 	/// </summary>
-	internal static void LeaveActivationContext(d.ActivationContext* a)
+	internal static void LeaveActivationContext(CrtImplementationDetails.ActivationContext* a)
 	{
 		if (-1 != *(int*)a)
 		{
-			d.ActivationContext* handleSlot;
+			CrtImplementationDetails.ActivationContext* handleSlot;
 			uint storedCookie = (uint)(*(int*)((nint)a + 4));
 			if (0 != (int)storedCookie)
 			{
@@ -836,7 +836,7 @@ internal unsafe partial class Module1
 				// the exception, so the text travels through the struct's own slot.
 				if (0 == Module1.DeactivateActCtx(0, cookie))
 				{
-					handleSlot = (d.ActivationContext*)((nint)a + 8);
+					handleSlot = (CrtImplementationDetails.ActivationContext*)((nint)a + 8);
 					Module1.SetHandleText((gcroot*)handleSlot, "The C++ module failed to Deactivate WinSXS Activation Context.\n");
 					Module1.ThrowModuleLoadException(Module1.GetHandleText((gcroot*)handleSlot));
 				}
@@ -849,7 +849,7 @@ internal unsafe partial class Module1
 	/// the handle to -1 afterwards makes a repeated Destroy a no-op, and a handle still at -1 is
 	/// never released.
 	/// </summary>
-	internal static void DestroyActivationContext(d.ActivationContext* a)
+	internal static void DestroyActivationContext(CrtImplementationDetails.ActivationContext* a)
 	{
 		if (-1 != *(int*)a)
 		{
@@ -865,7 +865,7 @@ internal unsafe partial class Module1
 	/// generic one.
 	/// </summary>
 	[System.Diagnostics.DebuggerStepThrough]
-	internal static void RegisterUnloadEvents(d.LanguageSupport* a)
+	internal static void RegisterUnloadEvents(CrtImplementationDetails.LanguageSupport* a)
 	{
 		Module1.SetHandleText((gcroot*)a, "The C++ module failed to load during registration for the unload events.\n");
 		Module1.RegisterModuleUninitializer(new System.EventHandler(Module1.DomainUnload));
@@ -900,7 +900,7 @@ internal unsafe partial class Module1
 	/// </summary>
 	[System.Diagnostics.DebuggerStepThrough]
 	[System.Runtime.ConstrainedExecution.ReliabilityContract(System.Runtime.ConstrainedExecution.Consistency.WillNotCorruptState,System.Runtime.ConstrainedExecution.Cer.Success)]
-	internal static void CleanupAfterFailure(d.LanguageSupport* a, System.Exception innerException)
+	internal static void CleanupAfterFailure(CrtImplementationDetails.LanguageSupport* a, System.Exception innerException)
 	{
 		try
 		{
@@ -924,7 +924,7 @@ internal unsafe partial class Module1
 	/// </summary>
 	[System.Runtime.ConstrainedExecution.ReliabilityContract(System.Runtime.ConstrainedExecution.Consistency.WillNotCorruptState,System.Runtime.ConstrainedExecution.Cer.Success)]
 	[System.Diagnostics.DebuggerStepThrough]
-	internal static void InitializeLanguageSupport(d.LanguageSupport* a)
+	internal static void InitializeLanguageSupport(CrtImplementationDetails.LanguageSupport* a)
 	{
 		try
 		{
@@ -947,13 +947,13 @@ internal unsafe partial class Module1
 	/// Allocates the GCHandle at offset 0 that SetHandleText and GetHandleText use, so it must run
 	/// before InitializeLanguageSupport; DestroyLanguageSupport frees it.
 	/// </summary>
-	internal static d.LanguageSupport* CreateLanguageSupport(d.LanguageSupport* a)
+	internal static CrtImplementationDetails.LanguageSupport* CreateLanguageSupport(CrtImplementationDetails.LanguageSupport* a)
 	{
 		Module1.CreateHandle((gcroot*)a);
 		return a;
 	}
 
-	internal static void DestroyLanguageSupport(d.LanguageSupport* a)
+	internal static void DestroyLanguageSupport(CrtImplementationDetails.LanguageSupport* a)
 	{
 		Module1.FreeHandle((gcroot*)a);
 	}
@@ -1159,7 +1159,7 @@ internal unsafe partial class Module1
 	/// FromIntPtr and is returned boxed, so callers must check for null before unboxing.
 	/// </summary>
 	[System.Diagnostics.DebuggerStepThrough]
-	internal static System.ValueType GetHandleValue(d.l* a)
+	internal static System.ValueType GetHandleValue(CrtImplementationDetails.HandleHolder* a)
 	{
 		uint value = (uint)(*(int*)a);
 		if (value != 0)
@@ -1467,7 +1467,7 @@ internal unsafe partial class Module1
 	[System.Diagnostics.DebuggerStepThrough]
 	internal static System.ModuleHandle GetThisModuleHandle()
 	{
-		return typeof(d.ThisModule).Module.ModuleHandle;
+		return typeof(CrtImplementationDetails.ThisModule).Module.ModuleHandle;
 	}
 
 	/// <summary>
