@@ -419,8 +419,7 @@ namespace Optimizer
         /// </summary>
         private void add_favourites_ok_button_Click(object sender, EventArgs e)
         {
-            EventArgs tmpLocalArgument2 = new EventArgs();
-            raise_handelsen_ok(this, tmpLocalArgument2);
+            raise_handelsen_ok(this, new EventArgs());
         }
 
         /// <summary>
@@ -428,21 +427,18 @@ namespace Optimizer
         /// </summary>
         private void add_favourites_cancel_button_Click(object sender, EventArgs e)
         {
-            EventArgs tmpLocalArgument3 = new EventArgs();
-            raise_handelsen_cancel(this, tmpLocalArgument3);
+            raise_handelsen_cancel(this, new EventArgs());
             this.Visible = false;
         }
 
         private void add_favourites_choose_company_combobox_SelectionChangeCommitted(object sender, EventArgs e)
         {
-            EventArgs tmpLocalArgument5 = new EventArgs();
-            raise_handelsen_choose_company_selection_change_comitted(this, tmpLocalArgument5);
+            raise_handelsen_choose_company_selection_change_comitted(this, new EventArgs());
         }
 
         private void add_favourites_subcategory_combobox_SelectionChangeCommitted(object sender, EventArgs e)
         {
-            EventArgs tmpLocalArgument7 = new EventArgs();
-            raise_handelsen_subcategory_selection_change_comitted(this, tmpLocalArgument7);
+            raise_handelsen_subcategory_selection_change_comitted(this, new EventArgs());
         }
 
         /// <summary>
@@ -454,8 +450,7 @@ namespace Optimizer
         {
             if (e.CloseReason != CloseReason.UserClosing) return;
             e.Cancel = true;
-            EventArgs tmpLocalArgument9 = new EventArgs();
-            raise_handelsen_cancel(this, tmpLocalArgument9);
+            raise_handelsen_cancel(this, new EventArgs());
 
             this.Visible = false;
         }
@@ -498,7 +493,7 @@ namespace Optimizer
             {
                 // Invalid input only shows a warning; no event is raised and yahoo_str keeps its
                 // previous value.
-                var resultat13 = MessageBox.Show("Fyll i giltig symbol i textrutan!", "Information", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                MessageBox.Show("Fyll i giltig symbol i textrutan!", "Information", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
 
         }
@@ -525,7 +520,7 @@ namespace Optimizer
             }
             catch (Exception)
             {
-                var resultat3 = MessageBox.Show("Starting web browser failed!\nPlease try starting browser manually."
+                MessageBox.Show("Starting web browser failed!\nPlease try starting browser manually."
                     + "\nhttp://finance.yahoo.com/lookup?", "Information", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
         }
@@ -536,8 +531,7 @@ namespace Optimizer
         /// </summary>
         private void update_country_button_Click(object sender, EventArgs e)
         {
-            EventArgs tmpLocalArgument14 = new EventArgs();
-            raise_handelsen_update_countries(this, tmpLocalArgument14);
+            raise_handelsen_update_countries(this, new EventArgs());
         }
 
         private void update_items_button_Click(object sender, EventArgs e)
@@ -546,12 +540,11 @@ namespace Optimizer
             // which sub categories and equities to reload.
             if (add_favourites_choose_company_combobox.SelectedIndex != -1)
             {
-                EventArgs tmpLocalArgument16 = new EventArgs();
-                raise_handelsen_update_items(this, tmpLocalArgument16);
+                raise_handelsen_update_items(this, new EventArgs());
             }
             else
             {
-                var resultat16 = MessageBox.Show("You have to select a market first!", "Information", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                MessageBox.Show("You have to select a market first!", "Information", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
         }
     }

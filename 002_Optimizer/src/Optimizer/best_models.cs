@@ -140,14 +140,12 @@ namespace Optimizer
 
 		private void ok_button_Click(System.Object sender, System.EventArgs e)
 		{
-			EventArgs variable1 = new System.EventArgs();
-			this.raise_handelsen_ok(this, variable1);
+			this.raise_handelsen_ok(this, new EventArgs());
 		}
 
 		private void cancel_button_Click(System.Object sender, System.EventArgs e)
 		{
-			EventArgs variable1 = new System.EventArgs();
-			this.raise_handelsen_cancel(this, variable1);
+			this.raise_handelsen_cancel(this, new EventArgs());
 			this.Visible = false;
 		}
 
@@ -157,8 +155,7 @@ namespace Optimizer
 			// hidden instead. Application exit and shutdown close it.
 			if (e.CloseReason != CloseReason.UserClosing) return;
 			e.Cancel = true;
-			EventArgs variable1 = new System.EventArgs();
-			this.raise_handelsen_cancel(this, variable1);
+			this.raise_handelsen_cancel(this, new EventArgs());
 			this.Visible = false;
 		}
 

@@ -96,8 +96,7 @@ namespace Optimizer
 
 		private void cancel_button_Click(System.Object sender, System.EventArgs e)
 		{
-			EventArgs variable1 = new System.EventArgs();
-			this.raise_handelsen_cancel(this, variable1);
+			this.raise_handelsen_cancel(this, new EventArgs());
 		}
 
 		private void calc_info_FormClosing(object sender, FormClosingEventArgs e)
@@ -105,8 +104,7 @@ namespace Optimizer
 			// Refusing a user's close keeps the window alive, so the subscriber has to hide it once
 			// the scan stops; application exit and shutdown are not refused.
 			e.Cancel = e.CloseReason == CloseReason.UserClosing;
-			EventArgs variable1 = new System.EventArgs();
-			this.raise_handelsen_cancel(this, variable1);
+			this.raise_handelsen_cancel(this, new EventArgs());
 		}
 
 		public delegate void delegaten(object sender, System.EventArgs e);

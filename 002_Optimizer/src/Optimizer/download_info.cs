@@ -94,8 +94,7 @@ namespace Optimizer
 
 		private void download_cancel_button_Click(object sender, System.EventArgs e)
 		{
-			EventArgs ee = new EventArgs();
-			raise_handelsen_cancel (this, ee);
+			raise_handelsen_cancel (this, new EventArgs());
 		}
 
 		private void download_info_FormClosing(object sender, System.Windows.Forms.FormClosingEventArgs e)
@@ -103,8 +102,7 @@ namespace Optimizer
 			// A user's close is refused, so the window stays on screen until the cancel handler
 			// acts on it; application exit and shutdown are not.
 			e.Cancel = e.CloseReason == CloseReason.UserClosing;
-			EventArgs ee = new EventArgs();
-			raise_handelsen_cancel (this, ee);
+			raise_handelsen_cancel (this, new EventArgs());
 		}
 
 		protected override void Dispose( bool disposing )

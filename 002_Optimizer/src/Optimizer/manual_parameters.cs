@@ -294,8 +294,7 @@ namespace Optimizer
 			// cancel first, and then the form is hidden. Application exit and shutdown close it.
 			if (e.CloseReason != CloseReason.UserClosing) return;
 			e.Cancel = true;
-			EventArgs ee = new EventArgs();
-			raise_handelsen_cancel (this, ee);
+			raise_handelsen_cancel (this, new EventArgs());
 			this.Visible = false;
 		}
 
@@ -305,14 +304,12 @@ namespace Optimizer
 		/// </summary>
 		private void ok_button_Click(object sender, System.EventArgs e)
 		{
-			EventArgs ee = new EventArgs();
-			raise_handelsen_ok (this, ee);
+			raise_handelsen_ok (this, new EventArgs());
 		}
 
 		private void cancel_button_Click(object sender, System.EventArgs e)
 		{
-			EventArgs ee = new EventArgs();
-			raise_handelsen_cancel (this, ee);
+			raise_handelsen_cancel (this, new EventArgs());
 			this.Visible = false;
 		}
 		protected override void Dispose( bool disposing )

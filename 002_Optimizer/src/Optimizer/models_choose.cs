@@ -360,15 +360,13 @@ namespace Optimizer
 		}//----------------------------------------------------------------------
 		private void models_ok_button_Click(object sender, EventArgs e)
 		{
-			EventArgs e2 = new EventArgs();
 			// OK leaves the dialog visible and does not close it.
-			raise_handelsen_ok(this, e2);
+			raise_handelsen_ok(this, new EventArgs());
 		}
 		//----------------------------------------------------------------------
 		private void models_cancel_button_Click(object sender, EventArgs e)
 		{
-			EventArgs e2 = new EventArgs();
-			raise_handelsen_cancel(this, e2);
+			raise_handelsen_cancel(this, new EventArgs());
 			// Because CancelButton points at this button, pressing Esc also ends up here.
 			Visible = false;
 		}
@@ -380,8 +378,7 @@ namespace Optimizer
 			// shutdown close it.
 			if (e.CloseReason != CloseReason.UserClosing) return;
 			e.Cancel = true;
-			EventArgs e2 = new EventArgs();
-			raise_handelsen_cancel(this, e2);
+			raise_handelsen_cancel(this, new EventArgs());
 			Visible = false;
 		}
 	}

@@ -141,9 +141,8 @@ namespace Optimizer
         /// </summary>
         private void optim_cancel_button_Click(object sender, EventArgs e)
         {
-            EventArgs v = new EventArgs();
             if (handelsen_cancel != null)
-                handelsen_cancel(this, v);
+                handelsen_cancel(this, new EventArgs());
         }
 
         /// <summary>
@@ -154,9 +153,8 @@ namespace Optimizer
         private void optim_info_FormClosing(object sender, FormClosingEventArgs e)
         {
             e.Cancel = e.CloseReason == CloseReason.UserClosing;
-            EventArgs v = new EventArgs();
             if (handelsen_cancel != null)
-                handelsen_cancel(this, v);
+                handelsen_cancel(this, new EventArgs());
         }
     }
 }

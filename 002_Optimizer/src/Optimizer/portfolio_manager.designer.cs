@@ -188,9 +188,8 @@ namespace Optimizer {
             rename_ok_button.Visible = false;
             rename_textBox.Visible = false;
 
-            EventArgs args = new EventArgs();
             if (handelsen_rename != null)
-                handelsen_rename(this, args);
+                handelsen_rename(this, new EventArgs());
 
         }
 
@@ -203,9 +202,8 @@ namespace Optimizer {
                     rename_textBox.Visible = true;
                     this.ActiveControl = rename_textBox;
 
-                    EventArgs args = new EventArgs();
                     if (handelsen_rename != null)
-                        handelsen_rename(this, args);
+                        handelsen_rename(this, new EventArgs());
 
                 }
                 else {
@@ -228,9 +226,8 @@ namespace Optimizer {
             rename_ok_button.Visible = false;
             rename_textBox.Visible = false;
 
-            EventArgs args = new EventArgs();
             if (handelsen_add != null)
-                handelsen_add(this, args);
+                handelsen_add(this, new EventArgs());
         }
 
         private void remove_button_Click(object sender, EventArgs e) {
@@ -242,9 +239,8 @@ namespace Optimizer {
                     MessageBox.Show("You must keep at least one portfolio!", "Information", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 }
                 else {
-                    EventArgs args = new EventArgs();
                     if (handelsen_remove != null)
-                        handelsen_remove(this, args);
+                        handelsen_remove(this, new EventArgs());
                 }
             }
             else {
@@ -260,18 +256,16 @@ namespace Optimizer {
 
         private void ok_button_Click(object sender, EventArgs e) {
 
-            EventArgs args = new EventArgs();
             if (handelsen_ok != null)
-                handelsen_ok(this, args);
+                handelsen_ok(this, new EventArgs());
         }
 
         private void portfolio_manager_FormClosing(object sender, FormClosingEventArgs e) {
             if (e.CloseReason != CloseReason.UserClosing) return;
             e.Cancel = true;
 
-            EventArgs args = new EventArgs();
             if (handelsen_cancel != null)
-                handelsen_cancel(this, args);
+                handelsen_cancel(this, new EventArgs());
 
             this.Visible = false;
         }

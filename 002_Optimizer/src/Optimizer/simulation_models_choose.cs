@@ -415,8 +415,7 @@ namespace Optimizer
         {
             if (e.CloseReason != CloseReason.UserClosing) return;
             e.Cancel = true;
-            EventArgs en = new EventArgs();
-            this.raise_handelsen_cancel(this, en);
+            this.raise_handelsen_cancel(this, new EventArgs());
             this.Visible = false;
         }
 
@@ -425,8 +424,7 @@ namespace Optimizer
         /// </summary>
         private void ok_button_Click(object sender, EventArgs e)
         {
-            EventArgs en = new EventArgs();
-            this.raise_handelsen_ok(this, en);
+            this.raise_handelsen_ok(this, new EventArgs());
         }
 
         /// <summary>
@@ -435,8 +433,7 @@ namespace Optimizer
         /// </summary>
         private void cancel_button_Click(object sender, EventArgs e)
         {
-            EventArgs en = new EventArgs();
-            this.raise_handelsen_cancel(this, en);
+            this.raise_handelsen_cancel(this, new EventArgs());
             this.Visible = false;
         }
 

@@ -397,8 +397,7 @@ namespace Optimizer
                 }
                 else // Raise the close event
                 {
-                    EventArgs e1 = new EventArgs();
-                    this.raise_handelsen_close(this, e1); 
+                    this.raise_handelsen_close(this, new EventArgs()); 
                 }
             }
             else //innebär att sm pågår, men att fönstret stängts ner och kallar på cancel button event, som skall promtp user om cancel
@@ -406,8 +405,7 @@ namespace Optimizer
                 // The window stays open even if the user then confirms cancellation; closing works
                 // only after close_button is enabled again.
                 e.Cancel = true;
-                EventArgs e2 = new EventArgs();
-                this.cancel_button_Click(sender, e2);
+                this.cancel_button_Click(sender, new EventArgs());
             }
  
         }
@@ -419,8 +417,7 @@ namespace Optimizer
             // it neither closes the window nor changes any button.
             if (MessageBox.Show(this, "Do you want to cancel Back Testing?", "Cancel Back Testing", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != System.Windows.Forms.DialogResult.No)
             {
-                EventArgs e1 = new EventArgs();
-                this.raise_handelsen_cancel(this, e1);
+                this.raise_handelsen_cancel(this, new EventArgs());
             }
         }
 

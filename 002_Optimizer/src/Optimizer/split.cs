@@ -315,14 +315,12 @@ namespace Optimizer
             // Calling the Validating handler directly makes it run even when focus never left the
             // factor box.
             manual_textBox_Validating(sender, xx);
-            EventArgs e2 = new EventArgs();
-            raise_handelsen_ok(this, e2);
+            raise_handelsen_ok(this, new EventArgs());
         }
 
         private void cancel_button_Click(object sender, EventArgs e)
         {
-            EventArgs e2 = new EventArgs();
-            raise_handelsen_cancel(this, e2);
+            raise_handelsen_cancel(this, new EventArgs());
         }
 
         private void ok2_button_Click(object sender, EventArgs e)
@@ -332,8 +330,7 @@ namespace Optimizer
             // Same direct call for the threshold box, so it runs even if the user clicks Ok
             // without leaving it.
             auto_textBox_Validating(sender, xx);
-            EventArgs e2 = new EventArgs();
-            raise_handelsen_ok2(this, e2);
+            raise_handelsen_ok2(this, new EventArgs());
         }
 
         private void split_FormClosing(object sender, FormClosingEventArgs e)
@@ -342,8 +339,7 @@ namespace Optimizer
             // decides what happens to the dialog. Application exit and shutdown close it.
             if (e.CloseReason != CloseReason.UserClosing) return;
             e.Cancel = true;
-            EventArgs e2 = new EventArgs();
-            raise_handelsen_cancel(this, e2);
+            raise_handelsen_cancel(this, new EventArgs());
         }
 
         /// <summary>
