@@ -451,8 +451,7 @@ namespace Optimizer
         /// </summary>
         private void st1_checkBox_CheckedChanged(object sender, EventArgs e)
         {
-            bool t = true;
-            if (!st1_checkBox.Checked && comb_checkBox.Checked == t && Module1.array_contains(this.models,1))
+            if (!st1_checkBox.Checked && comb_checkBox.Checked && Module1.array_contains(this.models,1))
             {
                 st1_checkBox.Checked = true;
                 show_message();
@@ -464,8 +463,7 @@ namespace Optimizer
         /// </summary>
         private void st1b_checkBox_CheckedChanged(object sender, EventArgs e)
         {
-            bool t = true;
-            if (!st1b_checkBox.Checked && comb_checkBox.Checked == t && Module1.array_contains(this.models, 2))
+            if (!st1b_checkBox.Checked && comb_checkBox.Checked && Module1.array_contains(this.models, 2))
             {
                 st1b_checkBox.Checked = true;
                 show_message();
@@ -477,8 +475,7 @@ namespace Optimizer
         /// </summary>
         private void st2_checkBox_CheckedChanged(object sender, EventArgs e)
         {
-            bool t = true;
-            if (!st2_checkBox.Checked && comb_checkBox.Checked == t && Module1.array_contains(this.models, 3))
+            if (!st2_checkBox.Checked && comb_checkBox.Checked && Module1.array_contains(this.models, 3))
             {
                 st2_checkBox.Checked = true;
                 show_message();
@@ -490,8 +487,7 @@ namespace Optimizer
         /// </summary>
         private void msk_checkBox_CheckedChanged(object sender, EventArgs e)
         {
-            bool t = true;
-            if (!msk_checkBox.Checked && comb_checkBox.Checked == t && Module1.array_contains(this.models, 4))
+            if (!msk_checkBox.Checked && comb_checkBox.Checked && Module1.array_contains(this.models, 4))
             {
                 msk_checkBox.Checked = true;
                 show_message();
@@ -503,8 +499,7 @@ namespace Optimizer
         /// </summary>
         private void mom_checkBox_CheckedChanged(object sender, EventArgs e)
         {
-            bool t = true;
-            if (!mom_checkBox.Checked && comb_checkBox.Checked == t && Module1.array_contains(this.models, 5))
+            if (!mom_checkBox.Checked && comb_checkBox.Checked && Module1.array_contains(this.models, 5))
             {
                 mom_checkBox.Checked = true;
                 show_message();
@@ -516,8 +511,7 @@ namespace Optimizer
         /// </summary>
         private void rs1_checkBox_CheckedChanged(object sender, EventArgs e)
         {
-            bool t = true;
-            if (!rs1_checkBox.Checked && comb_checkBox.Checked == t && Module1.array_contains(this.models, 6))
+            if (!rs1_checkBox.Checked && comb_checkBox.Checked && Module1.array_contains(this.models, 6))
             {
                 rs1_checkBox.Checked = true;
                 show_message();
@@ -529,8 +523,7 @@ namespace Optimizer
         /// </summary>
         private void rs2_checkBox_CheckedChanged(object sender, EventArgs e)
         {
-            bool t = true;
-            if (!rs2_checkBox.Checked && comb_checkBox.Checked == t && Module1.array_contains(this.models, 7))
+            if (!rs2_checkBox.Checked && comb_checkBox.Checked && Module1.array_contains(this.models, 7))
             {
                 rs2_checkBox.Checked = true;
                 show_message();
@@ -542,8 +535,7 @@ namespace Optimizer
         /// </summary>
         private void rg1_checkBox_CheckedChanged(object sender, EventArgs e)
         {
-            bool t = true;
-            if (!rg1_checkBox.Checked && comb_checkBox.Checked == t && Module1.array_contains(this.models, 8))
+            if (!rg1_checkBox.Checked && comb_checkBox.Checked && Module1.array_contains(this.models, 8))
             {
                 rg1_checkBox.Checked = true;
                 show_message();
@@ -555,8 +547,7 @@ namespace Optimizer
         /// </summary>
         private void rg2_checkBox_CheckedChanged(object sender, EventArgs e)
         {
-            bool t = true;
-            if (!rg2_checkBox.Checked && comb_checkBox.Checked == t && Module1.array_contains(this.models, 9))
+            if (!rg2_checkBox.Checked && comb_checkBox.Checked && Module1.array_contains(this.models, 9))
             {
                 rg2_checkBox.Checked = true;
                 show_message();
@@ -568,8 +559,7 @@ namespace Optimizer
         /// </summary>
         private void par_checkBox_CheckedChanged(object sender, EventArgs e)
         {
-            bool t = true;
-            if (!par_checkBox.Checked && comb_checkBox.Checked == t && Module1.array_contains(this.models, 10))
+            if (!par_checkBox.Checked && comb_checkBox.Checked && Module1.array_contains(this.models, 10))
             {
                 par_checkBox.Checked = true;
                 show_message();
@@ -581,8 +571,7 @@ namespace Optimizer
         /// </summary>
         private void ms2_checkBox_CheckedChanged(object sender, EventArgs e)
         {
-            bool t = true;
-            if (!ms2_checkBox.Checked && comb_checkBox.Checked == t && Module1.array_contains(this.models, 11))
+            if (!ms2_checkBox.Checked && comb_checkBox.Checked && Module1.array_contains(this.models, 11))
             {
                 ms2_checkBox.Checked = true;
                 show_message();
@@ -594,8 +583,7 @@ namespace Optimizer
         /// </summary>
         private void mo2_checkBox_CheckedChanged(object sender, EventArgs e)
         {
-            bool t = true;
-            if (!mo2_checkBox.Checked && comb_checkBox.Checked == t && Module1.array_contains(this.models, 12))
+            if (!mo2_checkBox.Checked && comb_checkBox.Checked && Module1.array_contains(this.models, 12))
             {
                 mo2_checkBox.Checked = true;
                 show_message();
@@ -607,8 +595,7 @@ namespace Optimizer
         /// </summary>
         private void str_checkBox_CheckedChanged(object sender, EventArgs e)
         {
-            bool t = true;
-            if (!str_checkBox.Checked && comb_checkBox.Checked == t && Module1.array_contains(this.models, 13))
+            if (!str_checkBox.Checked && comb_checkBox.Checked && Module1.array_contains(this.models, 13))
             {
                 str_checkBox.Checked = true;
                 show_message();
@@ -620,8 +607,7 @@ namespace Optimizer
         /// </summary>
         private void stl_checkBox_CheckedChanged(object sender, EventArgs e)
         {
-            bool t = true;
-            if (!stl_checkBox.Checked && comb_checkBox.Checked == t && Module1.array_contains(this.models, 14))
+            if (!stl_checkBox.Checked && comb_checkBox.Checked && Module1.array_contains(this.models, 14))
             {
                 stl_checkBox.Checked = true;
                 show_message();
@@ -636,8 +622,7 @@ namespace Optimizer
         /// </summary>
         private void comb_checkBox_CheckedChanged(object sender, EventArgs e) // if the combined analysis checkBox is checked >> check all active components
         {
-            bool t = true;
-            if (comb_checkBox.Checked == t)
+            if (comb_checkBox.Checked)
             {
                 if (Module1.array_contains(this.models, 1))
                 {
