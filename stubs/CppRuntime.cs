@@ -99,7 +99,7 @@ internal struct gcroot { }
 internal struct o { }
 internal struct z { }
 internal struct ae { }
-internal struct ag { }
+internal struct _s__CatchableTypeArray { }
 internal struct ah { }
 internal struct aw { }
 internal struct ax { }

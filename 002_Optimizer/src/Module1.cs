@@ -442,7 +442,7 @@ internal unsafe partial class Module1
 	internal static b.af rttiRecord5;
 
 	[System.Runtime.CompilerServices.FixedAddressValueType]
-	internal static ag catchableTypeArray1;
+	internal static _s__CatchableTypeArray catchableTypeArray1;
 
 	[System.Runtime.CompilerServices.FixedAddressValueType]
 	internal static b.af rttiRecord6;
@@ -642,7 +642,7 @@ internal unsafe partial class Module1
 	internal static _s__ThrowInfo _TI2PAD;
 
 	[System.Runtime.CompilerServices.FixedAddressValueType]
-	internal static ag _CTA2PAD;
+	internal static _s__CatchableTypeArray _CTA2PAD;
 
 	[System.Runtime.CompilerServices.FixedAddressValueType]
 	internal static _s__CatchableType catchableType6;
