@@ -6,9 +6,10 @@ internal unsafe partial class Module1
 	/// routines in the library named native, the C runtime and kernel32 activation contexts, plus
 	/// FixedAddressValueType statics whose addresses stay put. Startup keeps an error message in a
 	/// GCHandle, brackets work with an activation context, and lets only the first unload run the
-	/// exit callback. String helpers work on the std.basic_string layout by byte offset: capacity at 24,
-	/// length at 20, and text either inline or behind a pointer at 4. Array math, volatility, Hurst
-	/// and beta estimators follow, and main starts Form1. All of it assumes 4-byte pointers.
+	/// exit callback. String helpers work on the std.basic_string layout by byte offset: capacity
+	/// at 24, length at 20, and text either inline or behind a pointer at 4. Array math,
+	/// volatility, Hurst and beta estimators follow, and main starts Form1. All of it assumes
+	/// 4-byte pointers.
 	/// </summary>
 	[System.Runtime.InteropServices.DllImport("MSVCR80.dll", EntryPoint="_unlock", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError=false), System.Security.SuppressUnmanagedCodeSecurity, System.Runtime.ConstrainedExecution.ReliabilityContract(System.Runtime.ConstrainedExecution.Consistency.WillNotCorruptState,System.Runtime.ConstrainedExecution.Cer.Success)]
 	public static extern void _unlock(int _File);
@@ -917,10 +918,10 @@ internal unsafe partial class Module1
 	}
 
 	/// <summary>
-	/// Stores a generic message in the handle at offset 0 of a, then calls InitializeModule. On any failure the
-	/// exit callback runs first through CleanupAfterFailure, and the load exception carries the
-	/// text the handle holds at that moment; RegisterUnloadEvents writes to the same slot, so its
-	/// message replaces the generic one if it ran before the failure.
+	/// Stores a generic message in the handle at offset 0 of a, then calls InitializeModule. On any
+	/// failure the exit callback runs first through CleanupAfterFailure, and the load exception
+	/// carries the text the handle holds at that moment; RegisterUnloadEvents writes to the same
+	/// slot, so its message replaces the generic one if it ran before the failure.
 	/// </summary>
 	[System.Runtime.ConstrainedExecution.ReliabilityContract(System.Runtime.ConstrainedExecution.Consistency.WillNotCorruptState,System.Runtime.ConstrainedExecution.Cer.Success)]
 	[System.Diagnostics.DebuggerStepThrough]
@@ -1110,8 +1111,8 @@ internal unsafe partial class Module1
 	}
 
 	/// <summary>
-	/// Passes the address of AppDomainCleanup to _atexit_m_appdomain; the address stays valid because static
-	/// methods do not move.
+	/// Passes the address of AppDomainCleanup to _atexit_m_appdomain; the address stays valid
+	/// because static methods do not move.
 	/// </summary>
 	internal static void RegisterCleanup()
 	{
@@ -1119,8 +1120,8 @@ internal unsafe partial class Module1
 	}
 
 	/// <summary>
-	/// Calls MakeReady only when IsReady reports false, then asks IsReady again, so the result reflects the state
-	/// after the attempt rather than before it.
+	/// Calls MakeReady only when IsReady reports false, then asks IsReady again, so the result
+	/// reflects the state after the attempt rather than before it.
 	/// </summary>
 	[System.Diagnostics.DebuggerStepThrough]
 	[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
@@ -1341,9 +1342,9 @@ internal unsafe partial class Module1
 
 	/// <summary>
 	/// Starts from the empty inline state, capacity 15, length 0 and a terminator at offset 4, then
-	/// measures _Ptr up to its first zero byte and passes that byte count to StringAssign. Example: "abc"
-	/// gives end minus start = 3, and an empty C string gives 0. _Ptr must not be null because its
-	/// first byte is read.
+	/// measures _Ptr up to its first zero byte and passes that byte count to StringAssign. Example:
+	/// "abc" gives end minus start = 3, and an empty C string gives 0. _Ptr must not be null
+	/// because its first byte is read.
 	/// </summary>
 	internal static std.basic_string* ConstructString(std.basic_string* a, sbyte* _Ptr)
 	{
@@ -1365,8 +1366,8 @@ internal unsafe partial class Module1
 	}
 
 	/// <summary>
-	/// Starts empty the same way, then passes _Right to StringAssign with offset 0 and uint.MaxValue as the
-	/// count.
+	/// Starts empty the same way, then passes _Right to StringAssign with offset 0 and
+	/// uint.MaxValue as the count.
 	/// </summary>
 	[System.Runtime.CompilerServices.SpecialName]
 	internal static std.basic_string* ConstructString(std.basic_string* a, std.basic_string* _Right)
@@ -2022,9 +2023,9 @@ internal unsafe partial class Module1
 
 	/// <summary>
 	/// Converts s to a zero-terminated ANSI copy in unmanaged memory, measures it up to the first
-	/// zero byte, hands start and byte count to StringAssign, then frees the copy. Characters the ANSI code
-	/// page cannot represent are replaced during conversion, and an embedded zero character ends
-	/// the measured text early.
+	/// zero byte, hands start and byte count to StringAssign, then frees the copy. Characters the
+	/// ANSI code page cannot represent are replaced during conversion, and an embedded zero
+	/// character ends the measured text early.
 	/// </summary>
 	internal static void String_to_string(string s, std.basic_string* os)
 	{

@@ -57,7 +57,8 @@ public class stochrsi
     [NonSerialized] private unsafe int* optim_choice;
     /// <summary>
     /// Item arrays begin empty. N and t0 are kept as the defaults that add_item uses. Sizes passed
-    /// to Module1.OperatorNewArray are counts times 4 or 8 bytes, e.g. N = 1000 gives 4000 and 8000.
+    /// to Module1.OperatorNewArray are counts times 4 or 8 bytes, e.g. N = 1000 gives 4000 and
+    /// 8000.
     /// </summary>
     public unsafe stochrsi(int N, int M, int M2, int t0)
     {

@@ -50,8 +50,8 @@ public class stoploss
     [NonSerialized] private unsafe int* optim_choice;
     [NonSerialized] private unsafe double* amed;
     /// <summary>
-    /// Starts with zero items. The byte counts passed to Module1.OperatorNewArray are element counts times 4 for
-    /// int or 8 for double: N = 500 gives 2000 and 4000 bytes.
+    /// Starts with zero items. The byte counts passed to Module1.OperatorNewArray are element
+    /// counts times 4 for int or 8 for double: N = 500 gives 2000 and 4000 bytes.
     /// </summary>
     public unsafe stoploss(int N, int M, int M2, int t0)
     {

@@ -292,10 +292,10 @@ namespace Optimizer_serial_c
 
 
         /// <summary>
-        /// Optimizes the current item (M) on the prices a with the native routine: the candidate values
-        /// run from each range with optim_param[k] steps (only the current dmax values when optim_param
-        /// is null), the winners go to dmax and the series getters return what the routine wrote.
-        /// Returns the end value of 1.0 invested on day t0.
+        /// Optimizes the current item (M) on the prices a with the native routine: the candidate
+        /// values run from each range with optim_param[k] steps (only the current dmax values when
+        /// optim_param is null), the winners go to dmax and the series getters return what the
+        /// routine wrote. Returns the end value of 1.0 invested on day t0.
         /// </summary>
         public unsafe double optimize(double[] a, string window, bool start_condition, double courtage, bool robopt, bool robpar, int[] optim_param)
         {
